@@ -116,11 +116,11 @@ internal partial class Module1
         {
             case 1164854082:
                 Module4.HandleEnharmonicChange(-1);
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1164854137:
                 Module4.HandleEnharmonicChange(1);
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             // Each display-mode case resets the three staff high marks to 0 so the staff extent is
             // measured again from scratch in the new mode. The name-column width set here has to
@@ -132,11 +132,11 @@ internal partial class Module1
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1147497550:
                 Module3.deleteLastNote();
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             // The enharmonic display cases only store the setting and do not redraw, so the change
             // shows up at the next redraw.
@@ -155,14 +155,14 @@ internal partial class Module1
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1215261796:
                 Module12.gHold = !Module12.gHold;
                 break;
             case 1263824743:
                 Module12.gKeyboardActive = !Module12.gKeyboardActive;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1231975538:
                 Module12.gProgramMode = 3;
@@ -170,11 +170,11 @@ internal partial class Module1
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1245802081:
                 Module12.gJazzAnalysis = !Module12.gJazzAnalysis;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             // Keeps gKeySignature within -7..7. At a limit the command does nothing, and
             // gKeySigHasChanged is not set.
@@ -183,7 +183,7 @@ internal partial class Module1
                 {
                     Module12.gKeySignature--;
                     Module12.gKeySigHasChanged = true;
-                    Module4.RedrawKeyboard();
+                    RedrawKeyboard();
                 }
                 break;
             case 1264941397:
@@ -191,16 +191,16 @@ internal partial class Module1
                 {
                     Module12.gKeySignature++;
                     Module12.gKeySigHasChanged = true;
-                    Module4.RedrawKeyboard();
+                    RedrawKeyboard();
                 }
                 break;
             case 1298222446:
                 Module12.gIsMajor = !Module12.gIsMajor;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1347579759:
                 Module12.gPrejudiceTowardRoot = !Module12.gPrejudiceTowardRoot;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             // The pedal-mode cases only store gHoldPedal (2, 1 or 0) and do not redraw.
             case 1348744756:
@@ -219,23 +219,23 @@ internal partial class Module1
                 Module12.gShowAnalysis = !Module12.gShowAnalysis;
                 Module12.gAnalysisTurnedOff = !Module12.gShowAnalysis;
                 SetNameDisplayWidthFromCMModeAndAnalysisState();
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1396788034:
                 Module12.gStaffAboveKeyboard = !Module12.gStaffAboveKeyboard;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1397580138:
                 Module12.gShowMajorMinor = !Module12.gShowMajorMinor;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1397975399:
                 Module12.gShowKeySignature = !Module12.gShowKeySignature;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1398042471:
                 Module12.gStaffActive = !Module12.gStaffActive;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1399021932:
                 Module12.gProgramMode = 2;
@@ -243,7 +243,7 @@ internal partial class Module1
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             // Changing the staff type resets the high marks because the clef offsets in
             // findNoteName and OffsetStaffPosition move every note's vertical position.
@@ -252,56 +252,56 @@ internal partial class Module1
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1399079538:
                 Module12.gStaffType = 7;
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1399082341:
                 Module12.gStaffType = 4;
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1399079539:
                 Module12.gStaffType = 2;
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1399080819:
                 Module12.gStaffType = 0;
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1399083887:
                 Module12.gStaffType = 3;
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1399084133:
                 Module12.gStaffType = 6;
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1399084146:
                 Module12.gStaffType = 1;
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1399418471:
                 Module12.gProgramMode = 0;
@@ -309,11 +309,11 @@ internal partial class Module1
                 Module12.gStaffDepthHighMark = 0;
                 Module12.gStaffHeightHighMark = 0;
                 Module12.gStaffWidthHighMark = 0;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
             case 1399800690:
                 Module12.gSortChromatically = !Module12.gSortChromatically;
-                Module4.RedrawKeyboard();
+                RedrawKeyboard();
                 break;
         }
         return -9874;

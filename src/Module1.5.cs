@@ -876,15 +876,15 @@ internal unsafe partial class Module1
 
 	internal static void SetMaxPortIncrement(int maxIncrement)
 	{
-		ekr = 0;
-		ekf = maxIncrement;
-		elb = maxIncrement > 1;
+		ekt = 0;
+		ele = maxIncrement;
+		eld = maxIncrement > 1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsPortIncrementEnabled()
 	{
-		return elb;
+		return eld;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -936,7 +936,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.cb* AssignString(std.cb* self, std.cb* _Right)
+	internal static std.cb* MoveAssignString(std.cb* self, std.cb* _Right)
 	{
 		if (self != _Right)
 		{

@@ -820,7 +820,7 @@ internal partial class Module1
 
     internal static unsafe bool PlayerIsPlaying(MIDIFilePlayer* player)
     {
-        return IsPlaying(player->midiFile, 0);
+        return IsPlaying(player->midiFile);
     }
 
     internal static void NotifyMIDISlotChange()

@@ -17,6 +17,11 @@ namespace InternetMIDI
         private Label label9;
         private System.ComponentModel.Container components = null;
 
+        public FilterRemoteEventsDialog()
+        {
+            this.InitializeComponent();
+        }
+
         private void ReleaseComponents()
         {
             System.ComponentModel.Container container1 = this.components;
@@ -75,6 +80,11 @@ namespace InternetMIDI
     {
         private Label label9;
         private System.ComponentModel.Container components = null;
+
+        public FilterLocalEventsDialog()
+        {
+            this.InitializeComponent();
+        }
 
         private void ReleaseComponents()
         {

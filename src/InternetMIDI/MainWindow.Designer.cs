@@ -145,9 +145,9 @@ namespace InternetMIDI
 			this.tableLayoutPanel1.ColumnCount = 2;
 			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
 			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-			this.tableLayoutPanel1.Controls.Add(this.MIDIOutputComboBox, 1, 1);
+			this.tableLayoutPanel1.Controls.Add(MIDIOutputComboBox, 1, 1);
 			this.tableLayoutPanel1.Controls.Add(this.label3, 0, 1);
-			this.tableLayoutPanel1.Controls.Add(this.MIDIInputComboBox, 1, 0);
+			this.tableLayoutPanel1.Controls.Add(MIDIInputComboBox, 1, 0);
 			this.tableLayoutPanel1.Controls.Add(this.label2, 0, 0);
 			this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 2);
 			this.tableLayoutPanel1.Controls.Add(this.chanChecksPanel, 1, 2);
@@ -165,16 +165,16 @@ namespace InternetMIDI
 			// 
 			// MIDIOutputComboBox
 			// 
-			this.MIDIOutputComboBox.Anchor = System.Windows.Forms.AnchorStyles.None;
-			this.MIDIOutputComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.MIDIOutputComboBox.FormattingEnabled = true;
-			this.MIDIOutputComboBox.Items.AddRange(new object[] {
+			MIDIOutputComboBox.Anchor = System.Windows.Forms.AnchorStyles.None;
+			MIDIOutputComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			MIDIOutputComboBox.FormattingEnabled = true;
+			MIDIOutputComboBox.Items.AddRange(new object[] {
             "<none>"});
-			this.MIDIOutputComboBox.Location = new System.Drawing.Point(121, 30);
-			this.MIDIOutputComboBox.Name = "MIDIOutputComboBox";
-			this.MIDIOutputComboBox.Size = new System.Drawing.Size(285, 21);
-			this.MIDIOutputComboBox.TabIndex = 3;
-			this.MIDIOutputComboBox.SelectedIndexChanged += new System.EventHandler(this.MIDIOutputComboBox_SelectedIndexChanged);
+			MIDIOutputComboBox.Location = new System.Drawing.Point(121, 30);
+			MIDIOutputComboBox.Name = "MIDIOutputComboBox";
+			MIDIOutputComboBox.Size = new System.Drawing.Size(285, 21);
+			MIDIOutputComboBox.TabIndex = 3;
+			MIDIOutputComboBox.SelectedIndexChanged += new System.EventHandler(MIDIOutputComboBox_SelectedIndexChanged);
 			// 
 			// label3
 			// 
@@ -189,14 +189,14 @@ namespace InternetMIDI
 			// 
 			// MIDIInputComboBox
 			// 
-			this.MIDIInputComboBox.Anchor = System.Windows.Forms.AnchorStyles.None;
-			this.MIDIInputComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.MIDIInputComboBox.FormattingEnabled = true;
-			this.MIDIInputComboBox.Location = new System.Drawing.Point(122, 3);
-			this.MIDIInputComboBox.Name = "MIDIInputComboBox";
-			this.MIDIInputComboBox.Size = new System.Drawing.Size(284, 21);
-			this.MIDIInputComboBox.TabIndex = 2;
-			this.MIDIInputComboBox.SelectedIndexChanged += new System.EventHandler(this.MIDIInputComboBox_SelectedIndexChanged);
+			MIDIInputComboBox.Anchor = System.Windows.Forms.AnchorStyles.None;
+			MIDIInputComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			MIDIInputComboBox.FormattingEnabled = true;
+			MIDIInputComboBox.Location = new System.Drawing.Point(122, 3);
+			MIDIInputComboBox.Name = "MIDIInputComboBox";
+			MIDIInputComboBox.Size = new System.Drawing.Size(284, 21);
+			MIDIInputComboBox.TabIndex = 2;
+			MIDIInputComboBox.SelectedIndexChanged += new System.EventHandler(MIDIInputComboBox_SelectedIndexChanged);
 			// 
 			// label2
 			// 

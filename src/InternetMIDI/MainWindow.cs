@@ -13,7 +13,7 @@ using CoreAudioApi;
 
 namespace InternetMIDI
 {
-	public partial class MainWindow : System.Windows.Forms.Form
+	public unsafe partial class MainWindow : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// The thread and its start delegate are both public fields. Code outside this class can

@@ -1,0 +1,907 @@
+using System;
+using System.Timers;
+using System.Windows.Forms;
+
+namespace InternetMIDI
+{
+	public partial class MainWindow
+	{
+		// Created with the window class: the constructor only wires them.
+		static System.Timers.Timer openRouterReplyTimer = new System.Timers.Timer();
+		static System.Timers.Timer delayedActionTimer = new System.Timers.Timer();
+		Form errorMessageDialog;
+		// Milliseconds without playing before the status turns to idle.
+		static int gPiggybackIdleDelay = 600000;
+		// The device times that the local and remote event times count from.
+		static uint localbasetime;
+		static uint remotebasetime;
+
+		private void InitializeComponent()
+		{
+			throw new NotImplementedException();
+		}
+		private void IMThing1()
+		{
+			throw new NotImplementedException();
+		}
+		private void IMThing2()
+		{
+			throw new NotImplementedException();
+		}
+		private void InitializeRecordPlaybackController()
+		{
+			throw new NotImplementedException();
+		}
+		private void BuildPortPopups()
+		{
+			throw new NotImplementedException();
+		}
+		private void MonitorDevices()
+		{
+			throw new NotImplementedException();
+		}
+		private static void SetCallbackFunction(MIDICallbackDelegate callback)
+		{
+			throw new NotImplementedException();
+		}
+		internal unsafe void MIDIInputCallback(sbyte* theMidiInputEvent, uint theRealTime, int midiDataLength, bool forTestSeq, bool fromRemote, int volume, bool animateKeysAndPedals)
+		{
+			throw new NotImplementedException();
+		}
+		private unsafe void MIDIInputCallbackOnMainWindowThread(sbyte* theMidiInputEvent, uint theRealTime, int midiDataLength, bool forTestSeq, bool fromRemote, int volume, bool animateKeysAndPedals)
+		{
+			throw new NotImplementedException();
+		}
+		private static unsafe void MidiCallback(sbyte* theMidiInputEvent, uint theRealTime, int midiDataLength, bool forTestSeq, bool fromRemote, int volume, bool animateKeysAndPedals)
+		{
+			throw new NotImplementedException();
+		}
+		private static unsafe void MidiCallbackOnMainWindowThread(sbyte* theMidiInputEvent, uint theRealTime, int midiDataLength, bool forTestSeq, bool fromRemote, int volume, bool animateKeysAndPedals)
+		{
+			throw new NotImplementedException();
+		}
+		private static void HandleIncomingMessage(byte[] message, System.Net.IPEndPoint from)
+		{
+			throw new NotImplementedException();
+		}
+		private static void SendPlayEvents()
+		{
+			throw new NotImplementedException();
+		}
+		public static void ShowErrorMessage(string message)
+		{
+			throw new NotImplementedException();
+		}
+		private void PublicIPAddressAndPortReplyS(uint ipAddress, int port)
+		{
+			throw new NotImplementedException();
+		}
+		private static void publicIPAddressAndPortReply(uint ipAddress, int port)
+		{
+			throw new NotImplementedException();
+		}
+		private unsafe void UpdateBuddyListStatusReplyS(sbyte* reply)
+		{
+			throw new NotImplementedException();
+		}
+		private static unsafe void updateBuddyListStatusReply(sbyte* reply)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void aboutInternetMIDIToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void alternativeEnharmonicDisplayToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void altoClefToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void autoMuteMicTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void aVControlsDialogMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void aVControlsOnMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void baritoneClefToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void bassClefToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void blackAndWhiteRemoteKBMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void blackBGMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void blackWhiteLocalKBMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void blueLocalKBMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void blueRemoteKBMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void brownBGMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void buddyListUpdateTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void CalibrateButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void cameraPictureBox_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void cameraPictureBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void cameraPictureBox_MouseLeave(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void cameraPictureBox_MouseUp(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck10_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck11_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck12_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck13_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck14_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck15_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck16_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck1_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck2_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck3_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck4_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck5_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck6_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck7_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck8_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chanCheck9_CheckedChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void channelLightTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void chordsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void ClassroomMaestroButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void ClassroomMaestroButton_MouseDown(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void ClassroomMaestroButton_MouseLeave(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void ClassroomMaestroMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void ClearAllChannelsButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void cMajorAMinorBlackNotesFlatsWhiteNotesNaturalsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void cMajorAMinorBlackNotesSharpsWhiteNotesNaturalsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void cMajorAMinorDisplayNotesAccordingToKeySignatureToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void colonialBlueBGMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void connectionLikelyDroppedTimerEventHander(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void contactTWMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void createNewAccountMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void darkGreenBGMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void delayedActionTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void DelaySlider_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void DelaySlider_MouseClick(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void DelaySlider_ValueChanged(object sender, decimal value)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void DelayText_MouseDoubleClick(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void delayTextBox_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void delayUpDownButton_ValueChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void deleteLastNoteToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void demoTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void DiagnosticButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void DiagnosticButton_MouseDown(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void DiagnosticButton_MouseLeave(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void DiagnosticMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void displayOptionsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void editExistingAccountMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void exitFullScreenToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void FilterLocalButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void FilterRemoteButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void freezeDisplayWithPedalToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void fullScreenToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void grandStaffToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void greenLocalKBMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void greenRemoteKBMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void handPositionsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void idleDelayTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void internetInLightPictureBox_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void internetInLightPictureBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void internetInLightPictureBox_MouseLeave(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void internetInLightTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void internetMIDIHelpToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void internetOutLightPictureBox_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void internetOutLightPictureBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void internetOutLightPictureBox_MouseLeave(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void internetOutLightTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void InternetSetupButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void InternetSetupButton_MouseDown(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void InternetSetupButton_MouseLeave(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void InternetSetupMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void intervalsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void jazzChordAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void keyboardDisplayActiveToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void keyboardDisplayOptionsButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void keySignatureDownToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void keySignatureUpToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void leftPedalTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void lightBGMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MainWindow_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MainWindow_KeyDown(object sender, KeyEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MainWindow_KeyUp(object sender, KeyEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MainWindow_Load(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MainWindow_SizeChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void majorToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void mezzoSopranoClefToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void micPictureBox_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void micPictureBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void micPictureBox_MouseLeave(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void micPictureBox_MouseUp(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MIDIInputComboBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MIDIOutputComboBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MIDISetupButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MIDISetupButton_MouseDown(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MIDISetupButton_MouseLeave(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MIDISetupMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void MIDIThruChannelComboBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void noAnimationLocalKBMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void noAnimationRemoteKBMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void onlineStatusLightTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void openRouterReplyTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void pedalsPictureBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void pedalsPictureBox_MouseMove(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void pedalsPictureBox_MouseUp(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void PerformButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void PerformButton_MouseDown(object sender, MouseEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void PerformButton_MouseLeave(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void PerformMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void pingTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void playMIDIEventsTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void portUpdateTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void purpleBGMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void quitMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void recoverMelreLioBuddyPasswordToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void redLocalKBMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void redRemoteKBMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void rightPedalTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void salmonBGMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void sandBGMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void scalesToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void ScaleVelocitiesSlider_ValueChanged(object sender, decimal value)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void sendLogFileToMelreLioToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void sessionTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void SetAllChannelsButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void showAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void showKeySignatureToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void showMajorMinorModalityToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void singleNotesToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void slateBGMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void sopranoClefToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void sortScalesChromaticallyToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void sostenutoMIDIController66ToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void staffAboveKeyboardToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void staffDisplayActiveToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void StaffPanel_Paint(object sender, PaintEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void sustainMIDIController64ToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void tenorClefToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void TestMIDIOutButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void TransmitOnChannelComboBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void trebleClefToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void udpServerPingTimerEventHandler(object source, ElapsedEventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void unaCordaMIDIController67ToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void useBassNoteToDetermineChordSpellingToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void visitTWWebsiteMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
+		private void whiteBGMenuItem_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+	}
+}

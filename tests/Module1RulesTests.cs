@@ -1,0 +1,116 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+using Xunit;
+
+public unsafe class Module1RulesTests
+{
+    [Theory]
+    [InlineData(0x90, 1)]
+    [InlineData(0x8F, 2)]
+    [InlineData(0xB3, 4)]
+    [InlineData(0xEF, 7)]
+    [InlineData(0xF0, 17)]
+    [InlineData(0xF2, 8)]
+    [InlineData(0xFF, 16)]
+    [InlineData(0xF4, -1)]
+    [InlineData(0x40, -1)]
+    public void TypeFromStatusByteNamesEachStatus(int status, int type)
+    {
+        Assert.Equal(type, Module1.typeFromStatusByte((byte)status));
+    }
+
+    [Theory]
+    [InlineData(0, 0, 0)]
+    [InlineData(10, 1, 6)]
+    [InlineData(0, -2, 10)]
+    [InlineData(6, 2, 0)]
+    public void NoteNameToValueWrapsIntoTheOctave(int name, int acc, int value)
+    {
+        Assert.Equal(value, Module1.noteNameToValue(name, acc));
+    }
+
+    [Fact]
+    public void EscapeAndUnescapeRoundTrip()
+    {
+        byte[] input = Encoding.ASCII.GetBytes("a b%\0");
+        fixed (byte* s = input)
+        {
+            Assert.Equal(7, Module1.escapedsize((sbyte*)s));
+            sbyte* escaped = stackalloc sbyte[8];
+            Module1.escape(escaped, (sbyte*)s);
+            Assert.Equal("a%20b%%", new string(escaped));
+            Assert.Equal(4, Module1.unescapedsize(escaped, 0));
+            sbyte* back = stackalloc sbyte[5];
+            Module1.unescape(back, escaped, 0);
+            Assert.Equal("a b%", new string(back));
+        }
+    }
+
+    [Theory]
+    [InlineData("%3f", "?")]
+    [InlineData("x%zz", "x%zz")]
+    [InlineData("ab;cd", "ab")]
+    public void UnescapeDecodesHexAndStopsAtTheSplitChar(string escaped, string plain)
+    {
+        byte[] input = Encoding.ASCII.GetBytes(escaped + "\0");
+        fixed (byte* s = input)
+        {
+            sbyte* output = stackalloc sbyte[16];
+            Module1.unescape(output, (sbyte*)s, (sbyte)';');
+            Assert.Equal(plain, new string(output));
+            Assert.Equal(plain.Length, Module1.unescapedsize((sbyte*)s, (sbyte)';'));
+        }
+    }
+
+    [Fact]
+    public void TempoChangesSetTheMicrosecondsOfLaterClicks()
+    {
+        MIDIFile* file = (MIDIFile*)Marshal.AllocHGlobal(sizeof(MIDIFile));
+        try
+        {
+            *file = default(MIDIFile);
+            Assert.Equal(0, Module1.AddTempoChange(file, 960, 250000, 480));
+            // The default tempo of 500000 was put at click 0 first.
+            Assert.Equal(0, file->pTabChanges->clickCount);
+            Assert.Equal(500000, file->pTabChanges->data1);
+            Assert.Equal(1000000.0, file->pTabChanges->next->timeUs, 3);
+            Assert.Equal(1250000.0, Module1.ClicksToMicroseconds(file, 1440, 480), 3);
+            Assert.Equal(1250, Module1.ClicksToMilliseconds(file, 1440, 480));
+            Module1.FreeTempoChanges(file);
+            Assert.True(file->pTabChanges == null);
+        }
+        finally
+        {
+            Marshal.FreeHGlobal((IntPtr)file);
+        }
+    }
+
+    [Fact]
+    public void KeySignatureCommandsStayWithinSevenAccidentals()
+    {
+        const uint up = 1264941397;
+        const uint down = 1264941380;
+        int saved = Module12.gKeySignature;
+        try
+        {
+            Module12.gKeySignature = 7;
+            Module12.gKeySigHasChanged = false;
+            Module1.HandleCMCommand(null, up);
+            Assert.Equal(7, Module12.gKeySignature);
+            Assert.False(Module12.gKeySigHasChanged);
+            Module1.HandleCMCommand(null, down);
+            Assert.Equal(6, Module12.gKeySignature);
+            Assert.True(Module12.gKeySigHasChanged);
+            Module12.gKeySignature = -7;
+            Module12.gKeySigHasChanged = false;
+            Assert.Equal(-9874, Module1.HandleCMCommand(null, down));
+            Assert.Equal(-7, Module12.gKeySignature);
+            Assert.False(Module12.gKeySigHasChanged);
+        }
+        finally
+        {
+            Module12.gKeySignature = saved;
+        }
+    }
+}
