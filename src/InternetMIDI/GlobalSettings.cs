@@ -1,11 +1,43 @@
+using System;
+using System.IO;
+using System.Xml.Serialization;
+
 namespace InternetMIDI
 {
 	/// <summary>
-	/// The settings the window keeps between runs.
+	/// The settings the window keeps between runs, in the user's application data folder.
 	/// </summary>
 	public class GlobalSettings
 	{
 		public bool gMIDIThru;
 		public int gMIDIThruChannel;
+
+		static string FilePath
+		{
+			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "InternetMIDI", "settings.xml"); }
+		}
+
+		/// <summary>
+		/// The saved settings, or the defaults when none were saved or the file cannot be read.
+		/// </summary>
+		public static GlobalSettings Load()
+		{
+			try
+			{
+				using (FileStream stream = File.OpenRead(FilePath))
+					return (GlobalSettings)new XmlSerializer(typeof(GlobalSettings)).Deserialize(stream);
+			}
+			catch (Exception)
+			{
+				return new GlobalSettings();
+			}
+		}
+
+		public void Save()
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+			using (FileStream stream = File.Create(FilePath))
+				new XmlSerializer(typeof(GlobalSettings)).Serialize(stream, this);
+		}
 	}
 }

@@ -67,15 +67,15 @@ namespace InternetMIDI
 
         BuildPortPopups();
 
-        downArrowActiveImage = Image.FromFile("Graphics\\MIDIActivity\\DownArrow-active.png");
-        downArrowInactiveImage = Image.FromFile("Graphics\\MIDIActivity\\DownArrow-inactive.png");
-        downArrowInactivePressedImage = Image.FromFile("Graphics\\MIDIActivity\\DownArrow-inactive-pressed.png");
-        downArrowPressedImage = Image.FromFile("Graphics\\MIDIActivity\\DownArrow-pressed.png");
+        downArrowActiveImage = Image.FromFile("Graphics/MIDIActivity/DownArrow-active.png");
+        downArrowInactiveImage = Image.FromFile("Graphics/MIDIActivity/DownArrow-inactive.png");
+        downArrowInactivePressedImage = Image.FromFile("Graphics/MIDIActivity/DownArrow-inactive-pressed.png");
+        downArrowPressedImage = Image.FromFile("Graphics/MIDIActivity/DownArrow-pressed.png");
 
-        upArrowActiveImage = Image.FromFile("Graphics\\MIDIActivity\\UpArrow-active.png");
-        upArrowInactiveImage = Image.FromFile("Graphics\\MIDIActivity\\UpArrow-inactive.png");
-        upArrowInactivePressedImage = Image.FromFile("Graphics\\MIDIActivity\\UpArrow-inactive-pressed.png");
-        upArrowPressedImage = Image.FromFile("Graphics\\MIDIActivity\\UpArrow-pressed.png");
+        upArrowActiveImage = Image.FromFile("Graphics/MIDIActivity/UpArrow-active.png");
+        upArrowInactiveImage = Image.FromFile("Graphics/MIDIActivity/UpArrow-inactive.png");
+        upArrowInactivePressedImage = Image.FromFile("Graphics/MIDIActivity/UpArrow-inactive-pressed.png");
+        upArrowPressedImage = Image.FromFile("Graphics/MIDIActivity/UpArrow-pressed.png");
 
         // The three activity lights share a 50 ms tick and raise Elapsed on the UI thread through
         // SynchronizingObject.
@@ -182,60 +182,60 @@ namespace InternetMIDI
         remotebasetime = 0;
         localbasetime = 0;
 
-        metersImage = Image.FromFile("Graphics\\Keyboard\\Meters.png");
-        leftPedalImage = Image.FromFile("Graphics\\Keyboard\\LeftPedal.png");
-        middlePedalImage = Image.FromFile("Graphics\\Keyboard\\MiddlePedal.png");
-        rightPedalImage = Image.FromFile("Graphics\\Keyboard\\RightPedal.png");
+        metersImage = Image.FromFile("Graphics/Keyboard/Meters.png");
+        leftPedalImage = Image.FromFile("Graphics/Keyboard/LeftPedal.png");
+        middlePedalImage = Image.FromFile("Graphics/Keyboard/MiddlePedal.png");
+        rightPedalImage = Image.FromFile("Graphics/Keyboard/RightPedal.png");
 
-        buddyAvailableImage = Image.FromFile("Graphics\\ListIcons\\Available.png");
-        buddyUnavailableImage = Image.FromFile("Graphics\\ListIcons\\Unavailable.png");
-        buddyOfflineImage = Image.FromFile("Graphics\\ListIcons\\OffLine.png");
-        buddyInvisibleImage = Image.FromFile("Graphics\\ListIcons\\Invisible.png");
-        buddyConnectedImage = Image.FromFile("Graphics\\ListIcons\\Connected.png");
-        buddyConnectingImage = Image.FromFile("Graphics\\ListIcons\\Connecting.png");
-        buddyIdleImage = Image.FromFile("Graphics\\ListIcons\\Idle.png");
-        KeyboardImage = Image.FromFile("Graphics\\Keyboard\\Keyboard.png");
-        KeyboardNoMetersImage = Image.FromFile("Graphics\\Keyboard\\KeyboardNoMeters.png");
+        buddyAvailableImage = Image.FromFile("Graphics/ListIcons/Available.png");
+        buddyUnavailableImage = Image.FromFile("Graphics/ListIcons/Unavailable.png");
+        buddyOfflineImage = Image.FromFile("Graphics/ListIcons/OffLine.png");
+        buddyInvisibleImage = Image.FromFile("Graphics/ListIcons/Invisible.png");
+        buddyConnectedImage = Image.FromFile("Graphics/ListIcons/Connected.png");
+        buddyConnectingImage = Image.FromFile("Graphics/ListIcons/Connecting.png");
+        buddyIdleImage = Image.FromFile("Graphics/ListIcons/Idle.png");
+        KeyboardImage = Image.FromFile("Graphics/Keyboard/Keyboard.png");
+        KeyboardNoMetersImage = Image.FromFile("Graphics/Keyboard/KeyboardNoMeters.png");
 
-        connectionStatusActiveImage = Image.FromFile("Graphics\\ConnectionStatus\\ConnectionStatus-Active.png");
-        connectionStatusDefaultImage = Image.FromFile("Graphics\\ConnectionStatus\\ConnectionStatus-Default.png");
-        connectionStatusTryingImage = Image.FromFile("Graphics\\ConnectionStatus\\ConnectionStatus-Trying.png");
-        connectionStatusNoneImage = Image.FromFile("Graphics\\ConnectionStatus\\ConnectionStatus-none.png");
-        connectionStatusSolidYellowImage = Image.FromFile("Graphics\\ConnectionStatus\\ConnectionStatus-SolidYellow.png");
+        connectionStatusActiveImage = Image.FromFile("Graphics/ConnectionStatus/ConnectionStatus-Active.png");
+        connectionStatusDefaultImage = Image.FromFile("Graphics/ConnectionStatus/ConnectionStatus-Default.png");
+        connectionStatusTryingImage = Image.FromFile("Graphics/ConnectionStatus/ConnectionStatus-Trying.png");
+        connectionStatusNoneImage = Image.FromFile("Graphics/ConnectionStatus/ConnectionStatus-none.png");
+        connectionStatusSolidYellowImage = Image.FromFile("Graphics/ConnectionStatus/ConnectionStatus-SolidYellow.png");
 
-        cameraButtonActiveImage = Image.FromFile("Graphics\\AVControls\\camera-active.png");
-        cameraButtonActivePressedImage = Image.FromFile("Graphics\\AVControls\\camera-active-press.png");
-        cameraButtonOffImage = Image.FromFile("Graphics\\AVControls\\camera-off.png");
-        cameraButtonOffPressedImage = Image.FromFile("Graphics\\AVControls\\camera-off-press.png");
-        cameraButtonInactiveImage = Image.FromFile("Graphics\\AVControls\\camera-inactive.png");
+        cameraButtonActiveImage = Image.FromFile("Graphics/AVControls/camera-active.png");
+        cameraButtonActivePressedImage = Image.FromFile("Graphics/AVControls/camera-active-press.png");
+        cameraButtonOffImage = Image.FromFile("Graphics/AVControls/camera-off.png");
+        cameraButtonOffPressedImage = Image.FromFile("Graphics/AVControls/camera-off-press.png");
+        cameraButtonInactiveImage = Image.FromFile("Graphics/AVControls/camera-inactive.png");
 
-        camera1ActiveImage = Image.FromFile("Graphics\\AVControls\\camera1-active.png");
-        camera2ActiveImage = Image.FromFile("Graphics\\AVControls\\camera2-active.png");
-        camera3ActiveImage = Image.FromFile("Graphics\\AVControls\\camera3-active.png");
-        camera4ActiveImage = Image.FromFile("Graphics\\AVControls\\camera4-active.png");
-        camera5ActiveImage = Image.FromFile("Graphics\\AVControls\\camera5-active.png");
-        camera6ActiveImage = Image.FromFile("Graphics\\AVControls\\camera6-active.png");
-        camera7ActiveImage = Image.FromFile("Graphics\\AVControls\\camera7-active.png");
-        camera8ActiveImage = Image.FromFile("Graphics\\AVControls\\camera8-active.png");
-        camera9ActiveImage = Image.FromFile("Graphics\\AVControls\\camera9-active.png");
+        camera1ActiveImage = Image.FromFile("Graphics/AVControls/camera1-active.png");
+        camera2ActiveImage = Image.FromFile("Graphics/AVControls/camera2-active.png");
+        camera3ActiveImage = Image.FromFile("Graphics/AVControls/camera3-active.png");
+        camera4ActiveImage = Image.FromFile("Graphics/AVControls/camera4-active.png");
+        camera5ActiveImage = Image.FromFile("Graphics/AVControls/camera5-active.png");
+        camera6ActiveImage = Image.FromFile("Graphics/AVControls/camera6-active.png");
+        camera7ActiveImage = Image.FromFile("Graphics/AVControls/camera7-active.png");
+        camera8ActiveImage = Image.FromFile("Graphics/AVControls/camera8-active.png");
+        camera9ActiveImage = Image.FromFile("Graphics/AVControls/camera9-active.png");
 
-        camera1ActivePressedImage = Image.FromFile("Graphics\\AVControls\\camera1-active-press.png");
-        camera2ActivePressedImage = Image.FromFile("Graphics\\AVControls\\camera2-active-press.png");
-        camera3ActivePressedImage = Image.FromFile("Graphics\\AVControls\\camera3-active-press.png");
-        camera4ActivePressedImage = Image.FromFile("Graphics\\AVControls\\camera4-active-press.png");
-        camera5ActivePressedImage = Image.FromFile("Graphics\\AVControls\\camera5-active-press.png");
-        camera6ActivePressedImage = Image.FromFile("Graphics\\AVControls\\camera6-active-press.png");
-        camera7ActivePressedImage = Image.FromFile("Graphics\\AVControls\\camera7-active-press.png");
-        camera8ActivePressedImage = Image.FromFile("Graphics\\AVControls\\camera8-active-press.png");
-        camera9ActivePressedImage = Image.FromFile("Graphics\\AVControls\\camera9-active-press.png");
+        camera1ActivePressedImage = Image.FromFile("Graphics/AVControls/camera1-active-press.png");
+        camera2ActivePressedImage = Image.FromFile("Graphics/AVControls/camera2-active-press.png");
+        camera3ActivePressedImage = Image.FromFile("Graphics/AVControls/camera3-active-press.png");
+        camera4ActivePressedImage = Image.FromFile("Graphics/AVControls/camera4-active-press.png");
+        camera5ActivePressedImage = Image.FromFile("Graphics/AVControls/camera5-active-press.png");
+        camera6ActivePressedImage = Image.FromFile("Graphics/AVControls/camera6-active-press.png");
+        camera7ActivePressedImage = Image.FromFile("Graphics/AVControls/camera7-active-press.png");
+        camera8ActivePressedImage = Image.FromFile("Graphics/AVControls/camera8-active-press.png");
+        camera9ActivePressedImage = Image.FromFile("Graphics/AVControls/camera9-active-press.png");
 
-        micButtonActiveImage = Image.FromFile("Graphics\\AVControls\\microphone-active.png");
-        micButtonActivePressedImage = Image.FromFile("Graphics\\AVControls\\microphone-active-press.png");
-        micButtonMutedImage = Image.FromFile("Graphics\\AVControls\\microphone-muted.png");
-        micButtonMutedPressedImage = Image.FromFile("Graphics\\AVControls\\microphone-muted-press.png");
-        micButtonInactiveImage = Image.FromFile("Graphics\\AVControls\\microphone-inactive.png");
-        micButtonLockedImage = Image.FromFile("Graphics\\AVControls\\microphone-locked.png");
-        micButtonLockedPressedImage = Image.FromFile("Graphics\\AVControls\\microphone-locked-press.png");
+        micButtonActiveImage = Image.FromFile("Graphics/AVControls/microphone-active.png");
+        micButtonActivePressedImage = Image.FromFile("Graphics/AVControls/microphone-active-press.png");
+        micButtonMutedImage = Image.FromFile("Graphics/AVControls/microphone-muted.png");
+        micButtonMutedPressedImage = Image.FromFile("Graphics/AVControls/microphone-muted-press.png");
+        micButtonInactiveImage = Image.FromFile("Graphics/AVControls/microphone-inactive.png");
+        micButtonLockedImage = Image.FromFile("Graphics/AVControls/microphone-locked.png");
+        micButtonLockedPressedImage = Image.FromFile("Graphics/AVControls/microphone-locked-press.png");
 
         inFullScreen = false;
 

@@ -10,39 +10,52 @@ namespace InternetMIDI
 		static System.Timers.Timer openRouterReplyTimer = new System.Timers.Timer();
 		static System.Timers.Timer delayedActionTimer = new System.Timers.Timer();
 		Form errorMessageDialog;
+		// Set when the window closes, to end the device monitor thread.
+		System.Threading.ManualResetEvent monitorDevicesStop = new System.Threading.ManualResetEvent(false);
+		// The callback the MIDI input device calls (SetCallbackFunction).
+		static MIDICallbackDelegate midiInputCallback;
 		// Milliseconds without playing before the status turns to idle.
 		static int gPiggybackIdleDelay = 600000;
 		// The device times that the local and remote event times count from.
 		static uint localbasetime;
 		static uint remotebasetime;
 
-		private void InitializeComponent()
-		{
-			throw new NotImplementedException();
-		}
 		private void IMThing1()
 		{
-			throw new NotImplementedException();
+			Module1.CreateDownKeysMutex();
+			Module1.RegisterButtonPressedEventType();
+			Module1.RegisterButtonReleasedEventType();
+			globalSettings = GlobalSettings.Load();
 		}
 		private void IMThing2()
 		{
-			throw new NotImplementedException();
+			monitorDevicesStop.Set();
+			globalSettings.Save();
 		}
-		private void InitializeRecordPlaybackController()
+		private unsafe void InitializeRecordPlaybackController()
 		{
-			throw new NotImplementedException();
+			m_midiFile = (MIDIFile*)Module1.calloc(1u, (uint)sizeof(MIDIFile));
+			m_midiFilePlayer = Module1.ConstructMIDIFilePlayer((MIDIFilePlayer*)Module1.calloc(1u, (uint)sizeof(MIDIFilePlayer)), m_midiFile);
+			m_localMidiEventDispatcher = (LocalMidiEventDispatcher*)Module1.calloc(1u, (uint)sizeof(LocalMidiEventDispatcher));
+			Module1.CreateWindowHandle((aqk*)((byte*)m_localMidiEventDispatcher + 4), this);
+			m_recordPlaybackController = (RecordPlaybackController*)Module1.calloc(1u, (uint)sizeof(RecordPlaybackController));
 		}
 		private void BuildPortPopups()
 		{
-			throw new NotImplementedException();
+			MIDIInputComboBox.Items.Clear();
+			MIDIInputComboBox.Items.Add("None");
+			MIDIOutputComboBox.Items.Clear();
+			MIDIOutputComboBox.Items.Add("None");
 		}
 		private void MonitorDevices()
 		{
-			throw new NotImplementedException();
+			while (!IsDisposed && !monitorDevicesStop.WaitOne(1000))
+			{
+			}
 		}
 		private static void SetCallbackFunction(MIDICallbackDelegate callback)
 		{
-			throw new NotImplementedException();
+			midiInputCallback = callback;
 		}
 		internal unsafe void MIDIInputCallback(sbyte* theMidiInputEvent, uint theRealTime, int midiDataLength, bool forTestSeq, bool fromRemote, int volume, bool animateKeysAndPedals)
 		{
@@ -161,6 +174,9 @@ namespace InternetMIDI
 
 		private void buddyListUpdateTimerEventHandler(object source, ElapsedEventArgs e)
 		{
+			// Nothing to refresh without a connection.
+			if (!Module1.IsIMConnected())
+				return;
 			throw new NotImplementedException();
 		}
 
@@ -576,7 +592,7 @@ namespace InternetMIDI
 
 		private void MainWindow_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			throw new NotImplementedException();
+			ExitTheProgram();
 		}
 
 		private void MainWindow_KeyDown(object sender, KeyEventArgs e)
@@ -591,12 +607,17 @@ namespace InternetMIDI
 
 		private void MainWindow_Load(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			gMode = Mode.MIDISetup;
+			MIDISetupPanel.Visible = true;
+			InternetSetupPanel.Visible = false;
+			DiagnosticPanel.Visible = false;
+			StaffPanel.Visible = false;
+			MIDISetupMenuItem.Checked = true;
 		}
 
 		private void MainWindow_SizeChanged(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			// The panels keep the designer's places until the view issue lays them out on resize.
 		}
 
 		private void majorToolStripMenuItem_Click(object sender, EventArgs e)
@@ -741,7 +762,7 @@ namespace InternetMIDI
 
 		private void quitMenuItem_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			Close();
 		}
 
 		private void recoverMelreLioBuddyPasswordToolStripMenuItem_Click(object sender, EventArgs e)
@@ -881,6 +902,9 @@ namespace InternetMIDI
 
 		private void udpServerPingTimerEventHandler(object source, ElapsedEventArgs e)
 		{
+			// Nothing to refresh without a connection.
+			if (!Module1.IsIMConnected())
+				return;
 			throw new NotImplementedException();
 		}
 
