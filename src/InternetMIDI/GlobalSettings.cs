@@ -11,6 +11,14 @@ namespace InternetMIDI
 	{
 		public bool gMIDIThru;
 		public int gMIDIThruChannel;
+		// The view (Mode) and the background colour (View > Background Color, from 0) last chosen.
+		public int gMode;
+		public int gBackgroundColor;
+		// The pages and mail address of the Help menu and the purchase item.
+		public string gHelpAddress = "https://www.example.com/internetmidi/help.html";
+		public string gWebsiteAddress = "https://www.example.com/";
+		public string gContactAddress = "mailto:support@example.com";
+		public string gPurchaseAddress = "https://www.example.com/internetmidi/purchase.html";
 
 		static string FilePath
 		{

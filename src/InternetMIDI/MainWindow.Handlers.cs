@@ -81,10 +81,6 @@ namespace InternetMIDI
 		{
 			throw new NotImplementedException();
 		}
-		public static void ShowErrorMessage(string message)
-		{
-			throw new NotImplementedException();
-		}
 		private void PublicIPAddressAndPortReplyS(uint ipAddress, int port)
 		{
 			throw new NotImplementedException();
@@ -98,11 +94,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 		private static unsafe void updateBuddyListStatusReply(sbyte* reply)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void aboutInternetMIDIToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -147,11 +138,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void blackBGMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void blackWhiteLocalKBMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -163,11 +149,6 @@ namespace InternetMIDI
 		}
 
 		private void blueRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void brownBGMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -295,26 +276,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void ClassroomMaestroButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void ClassroomMaestroButton_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void ClassroomMaestroButton_MouseLeave(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void ClassroomMaestroMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void ClearAllChannelsButton_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -335,27 +296,12 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void colonialBlueBGMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void connectionLikelyDroppedTimerEventHander(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
 
-		private void contactTWMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void createNewAccountMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void darkGreenBGMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -405,37 +351,12 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void DiagnosticButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void DiagnosticButton_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void DiagnosticButton_MouseLeave(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void DiagnosticMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void displayOptionsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
 
 		private void editExistingAccountMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void exitFullScreenToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -451,11 +372,6 @@ namespace InternetMIDI
 		}
 
 		private void freezeDisplayWithPedalToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void fullScreenToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -505,11 +421,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void internetMIDIHelpToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void internetOutLightPictureBox_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -526,26 +437,6 @@ namespace InternetMIDI
 		}
 
 		private void internetOutLightTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void InternetSetupButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void InternetSetupButton_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void InternetSetupButton_MouseLeave(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void InternetSetupMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -585,39 +476,9 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void lightBGMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void MainWindow_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			ExitTheProgram();
-		}
-
-		private void MainWindow_KeyDown(object sender, KeyEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void MainWindow_KeyUp(object sender, KeyEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void MainWindow_Load(object sender, EventArgs e)
-		{
-			gMode = Mode.MIDISetup;
-			MIDISetupPanel.Visible = true;
-			InternetSetupPanel.Visible = false;
-			DiagnosticPanel.Visible = false;
-			StaffPanel.Visible = false;
-			MIDISetupMenuItem.Checked = true;
-		}
-
-		private void MainWindow_SizeChanged(object sender, EventArgs e)
-		{
-			// The panels keep the designer's places until the view issue lays them out on resize.
 		}
 
 		private void majorToolStripMenuItem_Click(object sender, EventArgs e)
@@ -656,26 +517,6 @@ namespace InternetMIDI
 		}
 
 		private void MIDIOutputComboBox_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void MIDISetupButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void MIDISetupButton_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void MIDISetupButton_MouseLeave(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void MIDISetupMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -720,26 +561,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void PerformButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void PerformButton_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void PerformButton_MouseLeave(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void PerformMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void pingTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
@@ -751,11 +572,6 @@ namespace InternetMIDI
 		}
 
 		private void portUpdateTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void purpleBGMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -781,16 +597,6 @@ namespace InternetMIDI
 		}
 
 		private void rightPedalTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void salmonBGMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void sandBGMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -836,11 +642,6 @@ namespace InternetMIDI
 		}
 
 		private void singleNotesToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void slateBGMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -918,14 +719,5 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void visitTWWebsiteMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void whiteBGMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
 	}
 }

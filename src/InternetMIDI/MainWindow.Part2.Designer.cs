@@ -6,6 +6,19 @@ namespace InternetMIDI
 
 	partial class MainWindow
 	{
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			if (disposing && singleInstanceMutex != null)
+			{
+				singleInstanceMutex.ReleaseMutex();
+				singleInstanceMutex.Close();
+				singleInstanceMutex = null;
+			}
+			base.Dispose(disposing);
+		}
+
 		private void InitializeComponent()
 		{
 			InitializeComponentPart1();
@@ -22,6 +35,43 @@ namespace InternetMIDI
 		/// </summary>
 		private void InitializeComponentPart2()
 		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainWindow));
+			// 
+			// MIDISetupButtonImageList
+			// 
+			this.MIDISetupButtonImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("MIDISetupButtonImageList.ImageStream")));
+			this.MIDISetupButtonImageList.TransparentColor = System.Drawing.Color.Transparent;
+			this.MIDISetupButtonImageList.Images.SetKeyName(0, "midisetup-active.png");
+			this.MIDISetupButtonImageList.Images.SetKeyName(1, "midisetup-default.png");
+			this.MIDISetupButtonImageList.Images.SetKeyName(2, "midisetup-inactive.png");
+			this.MIDISetupButtonImageList.Images.SetKeyName(3, "midisetup-press.png");
+			// 
+			// InternetSetupButtonImageList
+			// 
+			this.InternetSetupButtonImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("InternetSetupButtonImageList.ImageStream")));
+			this.InternetSetupButtonImageList.TransparentColor = System.Drawing.Color.Transparent;
+			this.InternetSetupButtonImageList.Images.SetKeyName(0, "internetsetup-active.png");
+			this.InternetSetupButtonImageList.Images.SetKeyName(1, "internetsetup-default.png");
+			this.InternetSetupButtonImageList.Images.SetKeyName(2, "internetsetup-inactive.png");
+			this.InternetSetupButtonImageList.Images.SetKeyName(3, "internetsetup-press.png");
+			// 
+			// DiagnosticButtonImageList
+			// 
+			this.DiagnosticButtonImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("DiagnosticButtonImageList.ImageStream")));
+			this.DiagnosticButtonImageList.TransparentColor = System.Drawing.Color.Transparent;
+			this.DiagnosticButtonImageList.Images.SetKeyName(0, "diagnostic-active.png");
+			this.DiagnosticButtonImageList.Images.SetKeyName(1, "diagnostic-default.png");
+			this.DiagnosticButtonImageList.Images.SetKeyName(2, "diagnostic-inactive.png");
+			this.DiagnosticButtonImageList.Images.SetKeyName(3, "diagnostic-press.png");
+			// 
+			// PerformButtonImageList
+			// 
+			this.PerformButtonImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("PerformButtonImageList.ImageStream")));
+			this.PerformButtonImageList.TransparentColor = System.Drawing.Color.Transparent;
+			this.PerformButtonImageList.Images.SetKeyName(0, "perform-active.png");
+			this.PerformButtonImageList.Images.SetKeyName(1, "perform-default.png");
+			this.PerformButtonImageList.Images.SetKeyName(2, "perform-inactive.png");
+			this.PerformButtonImageList.Images.SetKeyName(3, "perform-press.png");
 			// 
 			// RegisterIMMenuItem
 			// 
@@ -29,6 +79,7 @@ namespace InternetMIDI
 			this.RegisterIMMenuItem.Name = "RegisterIMMenuItem";
 			this.RegisterIMMenuItem.Size = new System.Drawing.Size(296, 22);
 			this.RegisterIMMenuItem.Text = "&Purchase Internet MIDI";
+			this.RegisterIMMenuItem.Click += new System.EventHandler(this.RegisterIMMenuItem_Click);
 			// 
 			// WindowFrameUpperLeft
 			// 
