@@ -41,6 +41,20 @@ internal unsafe partial class Module1
     internal static int gLocalMIDIClickEventsKeyOn;
     internal static int gLocalMIDIClickEventsKeyOff;
 
+    // The velocity of each key held down locally and remotely (0 when up), guarded by
+    // LockDownKeys, and the last value of each pedal controller.
+    internal static readonly byte[] localDownKeys = new byte[128];
+    internal static readonly byte[] remoteDownKeys = new byte[128];
+    internal static readonly int[] pedalValues = new int[128];
+
+    // The event filters of the Filter Local and Filter Remote dialogs: bit n drops events of type n
+    // (typeFromStatusByte); the pedal bits drop only that pedal's controller.
+    internal const int SustainPedalFilterBit = 1 << 20;
+    internal const int SostenutoPedalFilterBit = 1 << 21;
+    internal const int UnaCordaPedalFilterBit = 1 << 22;
+    internal static int localFilterMask;
+    internal static int remoteFilterMask;
+
     // The C runtime. size_t arguments are pointer-sized, so those functions take UIntPtr inside.
     [DllImport("msvcrt.dll", EntryPoint = "malloc")]
     private static extern void* crt_malloc(UIntPtr size);
@@ -101,6 +115,20 @@ internal unsafe partial class Module1
     internal static sbyte* strncpy(sbyte* dest, sbyte* source, uint count)
     {
         return crt_strncpy(dest, source, (UIntPtr)count);
+    }
+
+    internal static bool FilterMatches(int mask, byte type, byte data1)
+    {
+        if (type < 31 && (mask & (1 << type)) != 0)
+        {
+            return true;
+        }
+        if (type == 4 && isPedal(data1))
+        {
+            int bit = data1 == 64 ? SustainPedalFilterBit : data1 == 66 ? SostenutoPedalFilterBit : UnaCordaPedalFilterBit;
+            return (mask & bit) != 0;
+        }
+        return false;
     }
 
     internal static EventStream* GetStream(EventStreamList* list, uint which)
@@ -260,21 +288,40 @@ internal unsafe partial class Module1
 
     internal static bool LocalFilter(byte status, byte channel, byte data1)
     {
-        throw new NotImplementedException();
+        return FilterMatches(localFilterMask, status, data1);
     }
 
     internal static void InsertInMIDISendQueue(midiEvent* evp)
     {
-        throw new NotImplementedException();
+        evp->pNextEvent = null;
+        if (sendEnd != null)
+        {
+            sendEnd->pNextEvent = evp;
+        }
+        else
+        {
+            sendRoot = evp;
+        }
+        sendEnd = evp;
     }
 
     internal static void HandleKeyDownUp(bool isKeyDown, bool isLocal, int pitch, int velocity)
     {
-        throw new NotImplementedException();
+        LockDownKeys();
+        try
+        {
+            (isLocal ? localDownKeys : remoteDownKeys)[pitch & 127] = isKeyDown ? (byte)velocity : (byte)0;
+        }
+        finally
+        {
+            UnlockDownKeys();
+        }
+        RedrawKeyboard();
     }
 
     internal static void HandlePedalDownUp(int controller, int value)
     {
-        throw new NotImplementedException();
+        pedalValues[controller & 127] = value;
+        RedrawKeyboard();
     }
 }

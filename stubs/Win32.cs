@@ -1,5 +1,5 @@
 // Stand-in for the Windows-only functions the program calls: the MSVC time functions (_time64,
-// _localtime64, _ctime64_s), kernel32's file and mutex functions and winmm's timeGetTime. They do
+// _localtime64, _ctime64_s), kernel32's file and mutex functions, and winmm's timeGetTime (WinMM.cs). They do
 // not exist under Mono; these do the same work with the .NET library.
 using System;
 using System.Collections.Generic;
@@ -149,17 +149,6 @@ internal static unsafe class Module8
     {
         ((Mutex)GCHandle.FromIntPtr((IntPtr)handle).Target).ReleaseMutex();
         return 1;
-    }
-}
-
-/// <summary>
-/// winmm's clock: milliseconds since the system started.
-/// </summary>
-internal static class WinMM
-{
-    internal static uint timeGetTime()
-    {
-        return (uint)Environment.TickCount;
     }
 }
 

@@ -1,37 +1,51 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using InternetMIDI;
+using Microsoft.Win32;
 using Xunit;
 
-/// <summary>
-/// The main window's jobs, run through its menu items and buttons under Xvfb. The window keeps
-/// static state, so these run one after another in one class.
-/// </summary>
-public class MainWindowTests : IDisposable
-{
-    readonly string settingsHome = Path.Combine(Path.GetTempPath(), "InternetMIDI.Tests." + Guid.NewGuid().ToString("N"));
-    MainWindow window;
+// The windows share static state and one single-instance mutex: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-    public MainWindowTests()
+/// <summary>
+/// Opens the main window under Xvfb with no saved settings, and puts back the user's settings
+/// afterwards.
+/// </summary>
+public abstract class WindowTestBase : IDisposable
+{
+    protected readonly string tempFolder = Path.Combine(Path.GetTempPath(), "InternetMIDI.Tests." + Guid.NewGuid().ToString("N"));
+    protected MainWindow window;
+    readonly Dictionary<string, object> savedSettings = new Dictionary<string, object>();
+
+    protected WindowTestBase()
     {
-        // The window loads its images from Graphics/ beside the program, and its settings from
-        // the user's configuration folder: a fresh one here.
-        Environment.CurrentDirectory = Path.GetDirectoryName(new Uri(typeof(MainWindowTests).Assembly.CodeBase).LocalPath);
-        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", settingsHome);
+        // The window loads its images from Graphics/ beside the program.
+        Environment.CurrentDirectory = Path.GetDirectoryName(new Uri(typeof(WindowTestBase).Assembly.CodeBase).LocalPath);
+        Directory.CreateDirectory(tempFolder);
+        using (RegistryKey key = Registry.CurrentUser.OpenSubKey(GlobalSettings.RegistryKey))
+            if (key != null)
+                foreach (string name in key.GetValueNames())
+                    savedSettings[name] = key.GetValue(name);
+        Registry.CurrentUser.DeleteSubKeyTree(GlobalSettings.RegistryKey, false);
     }
 
-    public void Dispose()
+    public virtual void Dispose()
     {
         if (window != null)
             window.Dispose();
-        if (Directory.Exists(settingsHome))
-            Directory.Delete(settingsHome, true);
+        Registry.CurrentUser.DeleteSubKeyTree(GlobalSettings.RegistryKey, false);
+        if (savedSettings.Count > 0)
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(GlobalSettings.RegistryKey))
+                foreach (KeyValuePair<string, object> value in savedSettings)
+                    key.SetValue(value.Key, value.Value);
+        Directory.Delete(tempFolder, true);
     }
 
-    MainWindow Open()
+    protected MainWindow Open()
     {
         window = new MainWindow();
         Assert.False(window.IsDisposed);
@@ -40,15 +54,76 @@ public class MainWindowTests : IDisposable
         return window;
     }
 
-    T Field<T>(string name)
+    /// <summary>
+    /// File > Exit, which saves the settings, then a new window.
+    /// </summary>
+    protected MainWindow Reopen()
+    {
+        Field<ToolStripMenuItem>("quitMenuItem").PerformClick();
+        Application.DoEvents();
+        window.Dispose();
+        return Open();
+    }
+
+    protected T Field<T>(string name)
     {
         return (T)typeof(MainWindow).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(window);
     }
 
-    void Click(Control control)
+    protected GlobalSettings Settings
+    {
+        get { return (GlobalSettings)typeof(MainWindow).GetField("globalSettings", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null); }
+    }
+
+    protected void Click(Control control)
     {
         typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
     }
+
+    /// <summary>
+    /// Runs the window's messages until the condition holds or five seconds pass.
+    /// </summary>
+    protected void WaitFor(Func<bool> condition)
+    {
+        for (int i = 0; i < 250 && !condition(); i++)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+        Application.DoEvents();
+    }
+
+    /// <summary>
+    /// Closes the first dialog of type T that opens, after act has set it up, with its OK
+    /// button.
+    /// </summary>
+    protected T AnswerDialog<T>(Action<T> act, Action open) where T : Form
+    {
+        T shown = null;
+        Timer close = new Timer { Interval = 200 };
+        close.Tick += (s, e) =>
+        {
+            foreach (Form form in Application.OpenForms)
+                if (form is T)
+                    shown = (T)form;
+            if (shown == null)
+                return;
+            close.Stop();
+            act(shown);
+            ((Button)shown.AcceptButton).PerformClick();
+        };
+        close.Start();
+        open();
+        close.Stop();
+        return shown;
+    }
+}
+
+/// <summary>
+/// The main window's own jobs, run through its menu items and buttons.
+/// </summary>
+public class MainWindowTests : WindowTestBase
+{
 
     [Fact]
     public void WindowStartsOnTheMIDISetupViewAndDisposes()
@@ -94,10 +169,7 @@ public class MainWindowTests : IDisposable
         Field<ToolStripMenuItem>("InternetSetupMenuItem").PerformClick();
 
         // File > Exit saves the settings; the next window starts with them.
-        Field<ToolStripMenuItem>("quitMenuItem").PerformClick();
-        Application.DoEvents();
-        window.Dispose();
-        Open();
+        Reopen();
         Assert.Equal(slate, window.BackColor);
         Assert.True(Field<ToolStripMenuItem>("slateBGMenuItem").Checked);
         Assert.True(Field<Panel>("InternetSetupPanel").Visible);
@@ -124,33 +196,18 @@ public class MainWindowTests : IDisposable
     public void HelpItemsOpenTheirAddressAndAboutShowsTheAboutBox()
     {
         // An executable address stands in for the system's handler: it notes that it was opened.
-        string opened = Path.Combine(settingsHome, "opened");
-        string handler = Path.Combine(settingsHome, "open.sh");
-        Directory.CreateDirectory(settingsHome);
+        string opened = Path.Combine(tempFolder, "opened");
+        string handler = Path.Combine(tempFolder, "open.sh");
         File.WriteAllText(handler, "#!/bin/sh\necho opened > '" + opened + "'\n");
         System.Diagnostics.Process.Start("chmod", "+x '" + handler + "'").WaitForExit();
         Open();
-        object settings = typeof(MainWindow).GetField("globalSettings", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        settings.GetType().GetField("gHelpAddress").SetValue(settings, handler);
+        Settings.gHelpAddress = handler;
         Field<ToolStripMenuItem>("internetMIDIHelpToolStripMenuItem").PerformClick();
         for (int i = 0; i < 50 && !File.Exists(opened); i++)
             System.Threading.Thread.Sleep(100);
         Assert.True(File.Exists(opened));
 
-        AboutBox shown = null;
-        Timer close = new Timer { Interval = 200 };
-        close.Tick += (s, e) =>
-        {
-            foreach (Form form in Application.OpenForms)
-                if (form is AboutBox)
-                    shown = (AboutBox)form;
-            if (shown != null)
-                shown.Close();
-        };
-        close.Start();
-        Field<ToolStripMenuItem>("aboutInternetMIDIToolStripMenuItem").PerformClick();
-        close.Stop();
+        AboutBox shown = AnswerDialog<AboutBox>(about => { }, () => Field<ToolStripMenuItem>("aboutInternetMIDIToolStripMenuItem").PerformClick());
         Assert.NotNull(shown);
-        Assert.NotNull(shown.AcceptButton);
     }
 }

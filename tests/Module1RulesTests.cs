@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
@@ -111,6 +112,114 @@ public unsafe class Module1RulesTests
         finally
         {
             Module12.gKeySignature = saved;
+        }
+    }
+
+    [Theory]
+    [InlineData(0x93, 3)]
+    [InlineData(0xEF, 15)]
+    [InlineData(0xF0, 0xFF)]
+    [InlineData(0x7F, 0xFF)]
+    public void GetChannelIsTheLowNibbleOfChannelMessagesOnly(int status, int channel)
+    {
+        Assert.Equal(channel, Module1.getChannel((byte)status));
+    }
+
+    [Fact]
+    public void PedalsAreTheSustainSostenutoAndUnaCordaControllers()
+    {
+        Assert.Equal(new[] { 64, 66, 67 }, Enumerable.Range(0, 128).Where(Module1.isPedal).ToArray());
+    }
+
+    [Fact]
+    public void ThruFilterPassesChannelMessagesSysexTuneRequestAndReset()
+    {
+        int[] passed = Enumerable.Range(1, 18).Where(type => !Module1.MIDIthruFilter(type)).ToArray();
+        Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 14, 16, 17 }, passed);
+    }
+
+    [Fact]
+    public void FilterDropsCheckedTypesAndOnlyTheCheckedPedal()
+    {
+        Assert.True(Module1.FilterMatches(1 << 1, 1, 60));
+        Assert.False(Module1.FilterMatches(1 << 1, 2, 60));
+        Assert.True(Module1.FilterMatches(1 << 4, 4, 7));
+        Assert.True(Module1.FilterMatches(Module1.SostenutoPedalFilterBit, 4, 66));
+        Assert.False(Module1.FilterMatches(Module1.SostenutoPedalFilterBit, 4, 64));
+        Assert.False(Module1.FilterMatches(Module1.SostenutoPedalFilterBit, 4, 7));
+    }
+
+    [Fact]
+    public void CloneOfSysexCopiesItsDataRoundedUp()
+    {
+        // Length 5: 41 bytes rounded to 44, plus 4.
+        byte* source = (byte*)Module1.calloc(1, 48);
+        for (int i = 0; i < 48; i++)
+            source[i] = (byte)(i + 1);
+        source[12] = 17;
+        *(int*)(source + 16) = 5;
+        byte* clone = (byte*)Module1.CloneMIDIEvent((midiEvent*)source);
+        for (int i = 0; i < 48; i++)
+            Assert.Equal(source[i], clone[i]);
+        Module1.free(clone);
+        Module1.free(source);
+    }
+
+    static midiEvent* NoteOn(byte channel)
+    {
+        midiEvent* evp = (midiEvent*)Module1.calloc(1, 36);
+        evp->status = 1;
+        evp->channel = channel;
+        evp->data1 = 60;
+        evp->data2 = 100;
+        return evp;
+    }
+
+    [Fact]
+    public void NotifyMIDIInputEventQueuesOnlyUnfilteredEventsWhileSending()
+    {
+        try
+        {
+            Module1.localFilterMask = 1 << 1;
+            Module1.ImSending = true;
+            Assert.False(Module1.NotifyMIDIInputEvent(NoteOn(0)));
+            Assert.True(Module1.sendRoot == null);
+
+            Module1.localFilterMask = 0;
+            Module1.ImSending = false;
+            Assert.False(Module1.NotifyMIDIInputEvent(NoteOn(0)));
+
+            Module1.ImSending = true;
+            Module1.gAvailability = Availability.PEER_TO_PEER_CONNECTED;
+            Module1.gIPConnectionOK = false;
+            Assert.False(Module1.NotifyMIDIInputEvent(NoteOn(0)));
+            Assert.True(Module1.sendRoot == null);
+
+            Module1.gIPConnectionOK = true;
+            Module1.midiTransChannel = 5;
+            Module1.enableMIDIOutputLog = true;
+            midiEvent* sent = NoteOn(2);
+            Assert.True(Module1.NotifyMIDIInputEvent(sent));
+            Assert.True(Module1.sendRoot == sent && Module1.sendEnd == sent);
+            Assert.Equal(5, sent->channel);
+            Assert.True(Module1.midiOutQueue != null && Module1.midiOutQueue != sent);
+            Assert.Equal(5, Module1.midiOutQueue->channel);
+            midiEvent* second = NoteOn(3);
+            Assert.True(Module1.NotifyMIDIInputEvent(second));
+            Assert.True(sent->pNextEvent == second && Module1.sendEnd == second);
+            Assert.True(Module1.midiOutQueue->pNextEvent != null);
+        }
+        finally
+        {
+            Module1.FlushMIDSendQueue();
+            midiEvent* log = Module1.midiOutQueue;
+            Module1.ClearLogQueue(&log);
+            Module1.midiOutQueue = null;
+            Module1.ImSending = false;
+            Module1.enableMIDIOutputLog = false;
+            Module1.midiTransChannel = -1;
+            Module1.gAvailability = Availability.OFFLINE;
+            Module1.gIPConnectionOK = false;
         }
     }
 }

@@ -38,7 +38,7 @@ namespace InternetMIDI
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.Name = "AboutBox";
 			this.StartPosition = FormStartPosition.CenterScreen;
-			this.Text = "About Internet MIDI";
+			this.Text = "About";
 			this.ResumeLayout(false);
 		}
 
@@ -51,10 +51,89 @@ namespace InternetMIDI
 	}
 
 	/// <summary>
-	/// The checks of the MIDI event types that a filter dialog ignores.
+	/// A check box for each MIDI event type (typeFromStatusByte) and for each pedal; the checked
+	/// ones are ignored. The two dialogs built on it add their heading.
 	/// </summary>
 	public class FilterEventsBaseDialog : Form
 	{
+		static readonly string[] names =
+		{
+			"Note On", "Note Off", "Key Pressure (Aftertouch)", "Control Change", "Program Change",
+			"Channel Pressure", "Pitch Bend", "System Exclusive", "MIDI Time Code", "Song Position",
+			"Song Select", "Tune Request", "Timing Clock", "Start", "Continue", "Stop",
+			"Active Sensing", "System Reset", "Sustain Pedal (Controller 64)",
+			"Sostenuto Pedal (Controller 66)", "Una Corda Pedal (Controller 67)"
+		};
+		static readonly int[] bits =
+		{
+			1 << 1, 1 << 2, 1 << 3, 1 << 4, 1 << 5, 1 << 6, 1 << 7, 1 << 17, 1 << 18, 1 << 8,
+			1 << 9, 1 << 14, 1 << 10, 1 << 11, 1 << 12, 1 << 13, 1 << 15, 1 << 16,
+			Module1.SustainPedalFilterBit, Module1.SostenutoPedalFilterBit, Module1.UnaCordaPedalFilterBit
+		};
+		private CheckBox[] eventChecks;
+		private Button OKButton;
+		private Button CancelDialogButton;
+
+		public FilterEventsBaseDialog()
+		{
+			this.SuspendLayout();
+			this.eventChecks = new CheckBox[names.Length];
+			for (int i = 0; i < names.Length; i++)
+			{
+				CheckBox check = new CheckBox();
+				check.Location = new System.Drawing.Point(60 + 300 * (i / 7), 60 + 40 * (i % 7));
+				check.Name = "eventCheck" + i;
+				check.Size = new System.Drawing.Size(280, 30);
+				check.TabIndex = i;
+				check.Text = names[i];
+				this.eventChecks[i] = check;
+				this.Controls.Add(check);
+			}
+			this.OKButton = new Button();
+			this.OKButton.DialogResult = DialogResult.OK;
+			this.OKButton.Location = new System.Drawing.Point(740, 520);
+			this.OKButton.Name = "OKButton";
+			this.OKButton.Size = new System.Drawing.Size(80, 28);
+			this.OKButton.TabIndex = names.Length;
+			this.OKButton.Text = "OK";
+			this.CancelDialogButton = new Button();
+			this.CancelDialogButton.DialogResult = DialogResult.Cancel;
+			this.CancelDialogButton.Location = new System.Drawing.Point(835, 520);
+			this.CancelDialogButton.Name = "CancelDialogButton";
+			this.CancelDialogButton.Size = new System.Drawing.Size(80, 28);
+			this.CancelDialogButton.TabIndex = names.Length + 1;
+			this.CancelDialogButton.Text = "Cancel";
+			this.Controls.Add(this.OKButton);
+			this.Controls.Add(this.CancelDialogButton);
+			this.AcceptButton = this.OKButton;
+			this.CancelButton = this.CancelDialogButton;
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.StartPosition = FormStartPosition.CenterParent;
+			this.Text = "Filter MIDI Events";
+			this.ResumeLayout(false);
+		}
+
+		/// <summary>
+		/// The checked event types, as the bits Module1.FilterMatches reads.
+		/// </summary>
+		public int FilterMask
+		{
+			get
+			{
+				int mask = 0;
+				for (int i = 0; i < bits.Length; i++)
+					if (eventChecks[i].Checked)
+						mask |= bits[i];
+				return mask;
+			}
+			set
+			{
+				for (int i = 0; i < bits.Length; i++)
+					eventChecks[i].Checked = (value & bits[i]) != 0;
+			}
+		}
 	}
 
 	/// <summary>

@@ -1,16 +1,20 @@
 using System;
-using System.IO;
-using System.Xml.Serialization;
+using System.Reflection;
+using Microsoft.Win32;
 
 namespace InternetMIDI
 {
 	/// <summary>
-	/// The settings the window keeps between runs, in the user's application data folder.
+	/// The settings the window keeps between runs, one registry value a field under
+	/// HKEY_CURRENT_USER\Software\InternetMIDI (Mono keeps the registry in the user's home).
 	/// </summary>
 	public class GlobalSettings
 	{
+		public const string RegistryKey = "Software\\InternetMIDI";
+
 		public bool gMIDIThru;
-		public int gMIDIThruChannel;
+		// The thru channel, 0 to 15, or -1 to keep each event's own channel.
+		public int gMIDIThruChannel = -1;
 		// The view (Mode) and the background colour (View > Background Color, from 0) last chosen.
 		public int gMode;
 		public int gBackgroundColor;
@@ -19,33 +23,56 @@ namespace InternetMIDI
 		public string gWebsiteAddress = "https://www.example.com/";
 		public string gContactAddress = "mailto:support@example.com";
 		public string gPurchaseAddress = "https://www.example.com/internetmidi/purchase.html";
-
-		static string FilePath
-		{
-			get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "InternetMIDI", "settings.xml"); }
-		}
+		// The MIDI devices chosen, by name.
+		public string gMIDIInputDevice = "None";
+		public string gMIDIOutputDevice = "None";
+		// Bit n passes input on channel n + 1.
+		public int gMIDIInputChannels = 0xFFFF;
+		// The channel local input is sent on, or -1 for its own channel.
+		public int gMIDITransmitChannel = -1;
+		// The event filters (Module1.FilterMatches).
+		public int gLocalFilter;
+		public int gRemoteFilter;
 
 		/// <summary>
-		/// The saved settings, or the defaults when none were saved or the file cannot be read.
+		/// The saved settings; a field with no saved value keeps its default.
 		/// </summary>
 		public static GlobalSettings Load()
 		{
-			try
+			GlobalSettings settings = new GlobalSettings();
+			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RegistryKey))
 			{
-				using (FileStream stream = File.OpenRead(FilePath))
-					return (GlobalSettings)new XmlSerializer(typeof(GlobalSettings)).Deserialize(stream);
+				if (key == null)
+					return settings;
+				foreach (FieldInfo field in typeof(GlobalSettings).GetFields(BindingFlags.Public | BindingFlags.Instance))
+				{
+					object value = key.GetValue(field.Name);
+					if (value == null)
+						continue;
+					if (field.FieldType == typeof(bool))
+						field.SetValue(settings, Convert.ToInt32(value) != 0);
+					else
+						field.SetValue(settings, Convert.ChangeType(value, field.FieldType));
+				}
 			}
-			catch (Exception)
-			{
-				return new GlobalSettings();
-			}
+			return settings;
 		}
 
 		public void Save()
 		{
-			Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-			using (FileStream stream = File.Create(FilePath))
-				new XmlSerializer(typeof(GlobalSettings)).Serialize(stream, this);
+			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RegistryKey))
+			{
+				foreach (FieldInfo field in typeof(GlobalSettings).GetFields(BindingFlags.Public | BindingFlags.Instance))
+				{
+					object value = field.GetValue(this);
+					if (value is bool)
+						key.SetValue(field.Name, (bool)value ? 1 : 0, RegistryValueKind.DWord);
+					else if (value is int)
+						key.SetValue(field.Name, value, RegistryValueKind.DWord);
+					else
+						key.SetValue(field.Name, value ?? "", RegistryValueKind.String);
+				}
+			}
 		}
 	}
 }

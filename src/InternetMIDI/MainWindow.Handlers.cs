@@ -10,10 +10,6 @@ namespace InternetMIDI
 		static System.Timers.Timer openRouterReplyTimer = new System.Timers.Timer();
 		static System.Timers.Timer delayedActionTimer = new System.Timers.Timer();
 		Form errorMessageDialog;
-		// Set when the window closes, to end the device monitor thread.
-		System.Threading.ManualResetEvent monitorDevicesStop = new System.Threading.ManualResetEvent(false);
-		// The callback the MIDI input device calls (SetCallbackFunction).
-		static MIDICallbackDelegate midiInputCallback;
 		// Milliseconds without playing before the status turns to idle.
 		static int gPiggybackIdleDelay = 600000;
 		// The device times that the local and remote event times count from.
@@ -22,6 +18,7 @@ namespace InternetMIDI
 
 		private void IMThing1()
 		{
+			sMainWindow = this;
 			Module1.CreateDownKeysMutex();
 			Module1.RegisterButtonPressedEventType();
 			Module1.RegisterButtonReleasedEventType();
@@ -30,6 +27,8 @@ namespace InternetMIDI
 		private void IMThing2()
 		{
 			monitorDevicesStop.Set();
+			Module1.CloseMIDIInput();
+			Module1.CloseMIDIOutput();
 			globalSettings.Save();
 		}
 		private unsafe void InitializeRecordPlaybackController()
@@ -39,39 +38,6 @@ namespace InternetMIDI
 			m_localMidiEventDispatcher = (LocalMidiEventDispatcher*)Module1.calloc(1u, (uint)sizeof(LocalMidiEventDispatcher));
 			Module1.CreateWindowHandle((aqk*)((byte*)m_localMidiEventDispatcher + 4), this);
 			m_recordPlaybackController = (RecordPlaybackController*)Module1.calloc(1u, (uint)sizeof(RecordPlaybackController));
-		}
-		private void BuildPortPopups()
-		{
-			MIDIInputComboBox.Items.Clear();
-			MIDIInputComboBox.Items.Add("None");
-			MIDIOutputComboBox.Items.Clear();
-			MIDIOutputComboBox.Items.Add("None");
-		}
-		private void MonitorDevices()
-		{
-			while (!IsDisposed && !monitorDevicesStop.WaitOne(1000))
-			{
-			}
-		}
-		private static void SetCallbackFunction(MIDICallbackDelegate callback)
-		{
-			midiInputCallback = callback;
-		}
-		internal unsafe void MIDIInputCallback(sbyte* theMidiInputEvent, uint theRealTime, int midiDataLength, bool forTestSeq, bool fromRemote, int volume, bool animateKeysAndPedals)
-		{
-			throw new NotImplementedException();
-		}
-		private unsafe void MIDIInputCallbackOnMainWindowThread(sbyte* theMidiInputEvent, uint theRealTime, int midiDataLength, bool forTestSeq, bool fromRemote, int volume, bool animateKeysAndPedals)
-		{
-			throw new NotImplementedException();
-		}
-		private static unsafe void MidiCallback(sbyte* theMidiInputEvent, uint theRealTime, int midiDataLength, bool forTestSeq, bool fromRemote, int volume, bool animateKeysAndPedals)
-		{
-			throw new NotImplementedException();
-		}
-		private static unsafe void MidiCallbackOnMainWindowThread(sbyte* theMidiInputEvent, uint theRealTime, int midiDataLength, bool forTestSeq, bool fromRemote, int volume, bool animateKeysAndPedals)
-		{
-			throw new NotImplementedException();
 		}
 		private static void HandleIncomingMessage(byte[] message, System.Net.IPEndPoint from)
 		{
@@ -186,97 +152,7 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void chanCheck10_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck11_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck12_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck13_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck14_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck15_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck16_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck1_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck2_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck3_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck4_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck5_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck6_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck7_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck8_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void chanCheck9_CheckedChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void channelLightTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void chordsToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void ClearAllChannelsButton_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -357,16 +233,6 @@ namespace InternetMIDI
 		}
 
 		private void editExistingAccountMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void FilterLocalButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void FilterRemoteButton_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -511,21 +377,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void MIDIInputComboBox_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void MIDIOutputComboBox_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void MIDIThruChannelComboBox_SelectedIndexChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void noAnimationLocalKBMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -621,11 +472,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void SetAllChannelsButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void showAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -682,16 +528,6 @@ namespace InternetMIDI
 		}
 
 		private void tenorClefToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void TestMIDIOutButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void TransmitOnChannelComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}

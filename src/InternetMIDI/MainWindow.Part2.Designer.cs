@@ -78,8 +78,11 @@ namespace InternetMIDI
 			this.internetMIDIToolStripMenuItem.DropDownItems.Add(this.RegisterIMMenuItem);
 			this.RegisterIMMenuItem.Name = "RegisterIMMenuItem";
 			this.RegisterIMMenuItem.Size = new System.Drawing.Size(296, 22);
-			this.RegisterIMMenuItem.Text = "&Purchase Internet MIDI";
 			this.RegisterIMMenuItem.Click += new System.EventHandler(this.RegisterIMMenuItem_Click);
+			// 
+			// MIDIThruCheck
+			// 
+			this.MIDIThruCheck.CheckedChanged += new System.EventHandler(this.MIDIThruCheck_CheckedChanged);
 			// 
 			// WindowFrameUpperLeft
 			// 

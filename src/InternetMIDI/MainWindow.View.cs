@@ -96,11 +96,12 @@ namespace InternetMIDI
 
 		public static void ShowErrorMessage(string message)
 		{
-			MessageBox.Show(message, "Internet MIDI", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		private void MainWindow_Load(object sender, EventArgs e)
 		{
+			RestoreMIDISettings();
 			ShowView((Mode)globalSettings.gMode);
 			SetBackgroundColor(globalSettings.gBackgroundColor);
 		}
