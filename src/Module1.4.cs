@@ -821,7 +821,7 @@ internal unsafe partial class Module1
         }
         // Allocates count + 2 pointer slots: one for the new entry, count for the old ones and one
         // for the null terminator. calloc zeroes that last slot.
-        sbyte** newList = (sbyte**)calloc(4u, (uint)(count + 2));
+        sbyte** newList = (sbyte**)calloc((uint)sizeof(sbyte*), (uint)(count + 2));
         if (newList == null) {
             return;
         }

@@ -40,7 +40,7 @@ internal unsafe partial class Module1
 				}
 				// num2 + 2 slots: the existing entries, the new one, and the NULL terminator that
 				// calloc's zeroing provides.
-				sbyte** ptr2 = (sbyte**)calloc(4u, num2 + 2u);
+				sbyte** ptr2 = (sbyte**)calloc((uint)sizeof(sbyte*), num2 + 2u);
 				if (ptr2 != null) {
 					for (uint i = 0u; i < num2; i++) {
 						ptr2[i] = ptr[i];
@@ -99,7 +99,7 @@ internal unsafe partial class Module1
 				if (0 <= delDex && delDex < num2) {
 					// num2 slots hold the num2 - 1 remaining entries plus the zeroed NULL
 					// terminator.
-					sbyte** ptr = (sbyte**)calloc(4u, (uint)num2);
+					sbyte** ptr = (sbyte**)calloc((uint)sizeof(sbyte*), (uint)num2);
 					if (ptr != null) {
 						for (int i = 0; i < delDex; i++) {
 							ptr[i] = array[i];
@@ -822,10 +822,18 @@ internal unsafe partial class Module1
 
 	internal static void SendOneMessage(int listeningSocket, int ipAddress, int port, sbyte* sendBytes, int length)
 	{
+		if (listeningSocketObject == null || !UDPDestinationOK((uint)ipAddress, port))
+		{
+			return;
+		}
+		byte[] datagram = new byte[length];
+		Marshal.Copy((IntPtr)sendBytes, datagram, 0, length);
+		listeningSocketObject.SendTo(datagram, new IPEndPoint(NumberToIP((uint)ipAddress), port));
 	}
 
 	internal static void FlipConnectingGraphic(void* window)
 	{
+		WindowOf(window).FlipConnectingGraphic();
 	}
 
 	internal static void DisplayAutoConnectDialog()
@@ -834,18 +842,30 @@ internal unsafe partial class Module1
 
 	internal static void Disconnect(uint disconnectType)
 	{
+		gConnectionState = 0;
+		gIPConnectionOK = false;
+		ImSending = false;
+		gAvailability = Availability.OFFLINE;
+		FlushMIDSendQueue();
+		if (InternetMIDI.MainWindow.sMainWindow != null)
+		{
+			InternetMIDI.MainWindow.sMainWindow.ConnectionEnded(disconnectType);
+		}
 	}
 
 	internal static void LoadIPAndPortControls(void* window)
 	{
+		WindowOf(window).LoadIPAndPortControls();
 	}
 
 	internal static void LoadDelayControls(void* window, int value, [MarshalAs(UnmanagedType.U1)] bool doSlider, [MarshalAs(UnmanagedType.U1)] bool doText, [MarshalAs(UnmanagedType.U1)] bool doEditable, [MarshalAs(UnmanagedType.U1)] bool doArrows)
 	{
+		WindowOf(window).LoadDelayControls(value, doSlider, doText, doEditable, doArrows);
 	}
 
 	internal static void LoadRoundTripTimes(void* window, int roundTrip)
 	{
+		WindowOf(window).LoadRoundTripTimes(roundTrip);
 	}
 
 	internal static uint GetTime()

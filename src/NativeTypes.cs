@@ -243,11 +243,16 @@ internal struct aqk
 }
 
 /// <summary>
-/// An incoming protocol message waiting to be sorted.
+/// An incoming protocol message, sorted by its kind: the sender's time and the message's data
+/// (the MIDI bytes, or the unescaped text field).
 /// </summary>
-[StructLayout(LayoutKind.Sequential, Size = 16)]
-internal struct openRouterEvent
+[StructLayout(LayoutKind.Sequential)]
+internal unsafe struct openRouterEvent
 {
+    public int kind;
+    public uint time;
+    public int length;
+    public fixed byte data[1024];
 }
 
 internal enum Availability

@@ -14,6 +14,11 @@ namespace EConTech.Windows.MACUI
 		public MACTrackBar()
 		{
 			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+			base.ValueChanged += (sender, e) =>
+			{
+				if (ValueChanged != null)
+					ValueChanged(this, Value);
+			};
 		}
 
 		public Color BorderColor { get; set; }
@@ -27,12 +32,5 @@ namespace EConTech.Windows.MACUI
 		public int TrackLineHeight { get; set; }
 
 		public new event ValueChangedHandler ValueChanged;
-
-		protected override void OnValueChanged(EventArgs e)
-		{
-			base.OnValueChanged(e);
-			if (ValueChanged != null)
-				ValueChanged(this, Value);
-		}
 	}
 }

@@ -10,23 +10,9 @@ using Xunit;
 /// </summary>
 public class MIDISetupTests : WindowTestBase
 {
-    readonly string input;
-    readonly string output;
-
     public MIDISetupTests()
     {
-        input = Path.Combine(tempFolder, "in.txt");
-        output = Path.Combine(tempFolder, "out.txt");
-        File.WriteAllText(input, "");
-        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_IN", input);
-        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_OUT", output);
-    }
-
-    public override void Dispose()
-    {
-        base.Dispose();
-        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_IN", null);
-        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_OUT", null);
+        UseMIDIFiles();
     }
 
     ComboBox Popup(string name)
@@ -68,7 +54,7 @@ public class MIDISetupTests : WindowTestBase
         Assert.Equal(WinMM.OutputDeviceName, Popup("MIDIOutputComboBox").SelectedItem);
         // The reopened input device delivers.
         Field<CheckBox>("MIDIThruCheck").Checked = true;
-        File.AppendAllText(input, "90 3C 64\n");
+        Append(input, "90 3C 64\n");
         WaitFor(() => Output().Length > 0);
         Assert.Equal(new[] { "90 3C 64" }, Output());
     }
@@ -80,7 +66,7 @@ public class MIDISetupTests : WindowTestBase
         ChooseDevices();
         Field<CheckBox>("MIDIThruCheck").Checked = true;
         Field<CheckBox>("chanCheck2").Checked = false;
-        File.AppendAllText(input, "91 40 50\n90 3C 64\nF8\n");
+        Append(input, "91 40 50\n90 3C 64\nF8\n");
         WaitFor(() => Output().Length > 0);
         System.Threading.Thread.Sleep(200);
         Application.DoEvents();
@@ -89,13 +75,13 @@ public class MIDISetupTests : WindowTestBase
         Assert.Equal(100, Module1.localDownKeys[60]);
 
         Field<ComboBox>("MIDIThruChannelComboBox").SelectedIndex = 5;
-        File.AppendAllText(input, "80 3C 00\n");
+        Append(input, "80 3C 00\n");
         WaitFor(() => Output().Length > 1);
         Assert.Equal("84 3C 00", Output()[1]);
         Assert.Equal(0, Module1.localDownKeys[60]);
 
         Field<CheckBox>("MIDIThruCheck").Checked = false;
-        File.AppendAllText(input, "90 3E 64\n");
+        Append(input, "90 3E 64\n");
         WaitFor(() => Module1.localDownKeys[62] != 0);
         Assert.Equal(2, Output().Length);
     }

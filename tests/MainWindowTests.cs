@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -19,6 +20,8 @@ public abstract class WindowTestBase : IDisposable
 {
     protected readonly string tempFolder = Path.Combine(Path.GetTempPath(), "InternetMIDI.Tests." + Guid.NewGuid().ToString("N"));
     protected MainWindow window;
+    protected string input;
+    protected string output;
     readonly Dictionary<string, object> savedSettings = new Dictionary<string, object>();
 
     protected WindowTestBase()
@@ -33,8 +36,24 @@ public abstract class WindowTestBase : IDisposable
         Registry.CurrentUser.DeleteSubKeyTree(GlobalSettings.RegistryKey, false);
     }
 
+    /// <summary>
+    /// Points the stand-in MIDI devices at files of this test.
+    /// </summary>
+    protected void UseMIDIFiles()
+    {
+        input = Path.Combine(tempFolder, "in.txt");
+        output = Path.Combine(tempFolder, "out.txt");
+        File.WriteAllText(input, "");
+        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_IN", input);
+        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_OUT", output);
+    }
+
     public virtual void Dispose()
     {
+        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_IN", null);
+        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_OUT", null);
+        if (Module1.gConnectionState != 0)
+            CloseDialogsDuring(() => Module1.Disconnect(MainWindow.DisconnectByUser));
         if (window != null)
             window.Dispose();
         Registry.CurrentUser.DeleteSubKeyTree(GlobalSettings.RegistryKey, false);
@@ -43,6 +62,50 @@ public abstract class WindowTestBase : IDisposable
                 foreach (KeyValuePair<string, object> value in savedSettings)
                     key.SetValue(value.Key, value.Value);
         Directory.Delete(tempFolder, true);
+    }
+
+    /// <summary>
+    /// Appends to a file that a stand-in device has open for reading.
+    /// </summary>
+    protected static void Append(string path, string text)
+    {
+        using (FileStream stream = new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+        {
+            byte[] bytes = System.Text.Encoding.ASCII.GetBytes(text);
+            stream.Write(bytes, 0, bytes.Length);
+        }
+    }
+
+    /// <summary>
+    /// A setting the next window starts with.
+    /// </summary>
+    protected void SaveSetting(string name, object value)
+    {
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(GlobalSettings.RegistryKey))
+            key.SetValue(name, value);
+    }
+
+    /// <summary>
+    /// Runs act while closing, with their default button, the dialogs it opens; returns their
+    /// titles.
+    /// </summary>
+    protected List<string> CloseDialogsDuring(Action act)
+    {
+        List<string> titles = new List<string>();
+        Timer close = new Timer { Interval = 200 };
+        close.Tick += (s, e) =>
+        {
+            foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+                if (form.Modal)
+                {
+                    titles.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
+                    form.Close();
+                }
+        };
+        close.Start();
+        act();
+        close.Stop();
+        return titles;
     }
 
     protected MainWindow Open()

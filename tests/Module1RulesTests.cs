@@ -222,4 +222,119 @@ public unsafe class Module1RulesTests
             Module1.gIPConnectionOK = false;
         }
     }
+
+    [Fact]
+    public void UDPDestinationRefusesLoopbackZeroAndThisCopysOwnEndpoint()
+    {
+        int savedAddress = Module1.myLocalIPAddress, savedPort = Module1.gListeningPort;
+        try
+        {
+            Module1.myLocalIPAddress = unchecked((int)0xC0000202);
+            Module1.gListeningPort = 1445;
+            Assert.False(Module1.UDPDestinationOK(0x7F000001, 1445));
+            Assert.False(Module1.UDPDestinationOK(0x7F123456, 2000));
+            Assert.False(Module1.UDPDestinationOK(0, 1445));
+            Assert.False(Module1.UDPDestinationOK(0xC0000202, 1445));
+            Assert.True(Module1.UDPDestinationOK(0xC0000202, 1446));
+            Assert.True(Module1.UDPDestinationOK(0xC0000203, 1445));
+        }
+        finally
+        {
+            Module1.myLocalIPAddress = savedAddress;
+            Module1.gListeningPort = savedPort;
+        }
+    }
+
+    static string[] Entries(sbyte** list)
+    {
+        var entries = new System.Collections.Generic.List<string>();
+        for (sbyte** entry = list; *entry != null; entry++)
+            entries.Add(new string(*entry));
+        return entries.ToArray();
+    }
+
+    [Fact]
+    public void StringListKeepsTheMostRecentFirstWithoutDuplicates()
+    {
+        sbyte** list = (sbyte**)Module1.calloc(1, (uint)sizeof(sbyte*));
+        foreach (string text in new[] { "a:1", "b:2", "c:3", "B:2" })
+        {
+            IntPtr entry = Marshal.StringToHGlobalAnsi(text);
+            Module1.AddStringOrMoveToTop(&list, (sbyte*)entry);
+            Marshal.FreeHGlobal(entry);
+        }
+        Assert.Equal(new[] { "b:2", "c:3", "a:1" }, Entries(list));
+        IntPtr find = Marshal.StringToHGlobalAnsi("A:1");
+        Assert.Equal(2, Module1.FindStringInList(list, (sbyte*)find));
+        Marshal.FreeHGlobal(find);
+        Module1.DeleteStringListEntry(&list, 5);
+        Module1.DeleteStringListEntry(&list, 1);
+        Assert.Equal(new[] { "b:2", "a:1" }, Entries(list));
+    }
+
+    static int Parse(string message, openRouterEvent* ev)
+    {
+        byte[] bytes = Encoding.ASCII.GetBytes(message);
+        fixed (byte* b = bytes)
+            return Module1.ParseMessage(b, bytes.Length, ev);
+    }
+
+    [Fact]
+    public void MessagesEncodeAndParseBothWays()
+    {
+        openRouterEvent ev;
+        byte[] name = Encoding.ASCII.GetBytes("Ann B%");
+        byte[] hello;
+        fixed (byte* n = name)
+            hello = Module1.EncodeMessage(Module1.MessageHello, 0, n, name.Length);
+        Assert.Equal("IMHELLO Ann%20B%%", Encoding.ASCII.GetString(hello));
+        Assert.Equal(Module1.MessageHello, Parse(Encoding.ASCII.GetString(hello), &ev));
+        Assert.Equal("Ann B%", new string((sbyte*)ev.data, 0, ev.length));
+
+        byte[] note = { 0x90, 0x3C, 0x64 };
+        byte[] midi;
+        fixed (byte* n = note)
+            midi = Module1.EncodeMessage(Module1.MessageMIDI, 1234, n, 3);
+        Assert.Equal("IMMIDI 1234 903C64", Encoding.ASCII.GetString(midi));
+        Assert.Equal(Module1.MessageMIDI, Parse("IMMIDI 1234 903C64", &ev));
+        Assert.Equal(1234u, ev.time);
+        Assert.Equal(new byte[] { 0x90, 0x3C, 0x64 }, new[] { ev.data[0], ev.data[1], ev.data[2] });
+
+        Assert.Equal(Module1.MessageEcho, Parse("IMECHO 77", &ev));
+        Assert.Equal(77u, ev.time);
+        Assert.Equal(0, Parse("IMMIDI 5 90C", &ev));
+        Assert.Equal(0, Parse("IMPING soon", &ev));
+        Assert.Equal(0, Parse("HELLO there", &ev));
+    }
+
+    [Theory]
+    [InlineData(0, 30, 100)]
+    [InlineData(1, 30, 130)]
+    [InlineData(1, 80, 100)]
+    [InlineData(2, 80, 180)]
+    public void LateNotesRaiseTheDelayAsTheAdjustChoiceSays(int lateAdjust, int lateness, int delay)
+    {
+        Assert.Equal(delay, InternetMIDI.MainWindow.AdjustedDelay(100, lateness, lateAdjust));
+    }
+
+    [Fact]
+    public void VelocityScalingStaysWithinANoteOnsRange()
+    {
+        Assert.Equal(50, InternetMIDI.MainWindow.ScaleVelocity(100, 50));
+        Assert.Equal(127, InternetMIDI.MainWindow.ScaleVelocity(100, 200));
+        Assert.Equal(1, InternetMIDI.MainWindow.ScaleVelocity(1, 0));
+    }
+
+    [Fact]
+    public void AddressEntriesNeedAnIPv4AddressAndAPort()
+    {
+        System.Net.IPAddress address;
+        int port;
+        Assert.True(InternetMIDI.MainWindow.ParseIPEntry("192.0.2.7", out address, out port));
+        Assert.Equal(1445, port);
+        Assert.True(InternetMIDI.MainWindow.ParseIPEntry("192.0.2.7:2000", out address, out port));
+        Assert.Equal(2000, port);
+        Assert.False(InternetMIDI.MainWindow.ParseIPEntry("192.0.2.7:70000", out address, out port));
+        Assert.False(InternetMIDI.MainWindow.ParseIPEntry("example", out address, out port));
+    }
 }

@@ -33,6 +33,21 @@ namespace InternetMIDI
 		// The event filters (Module1.FilterMatches).
 		public int gLocalFilter;
 		public int gRemoteFilter;
+		// The direct connection: the listening port, the addresses (ip:port, most recent first,
+		// one a line), whether a copy accepts a connection it did not start, the delay in ms and
+		// whether it follows the measured times, what late notes do (0 don't adjust, 1 adjust for
+		// slightly late ones, 2 for all), the velocity scale in percent, and the local player
+		// piano's timing (on, 500 ms delay mode, its channel from 0).
+		public int gListeningPort = 1445;
+		public string gIPAddresses = "";
+		public bool gAllowIPConnections = true;
+		public int gDelay = 100;
+		public bool gDelayAuto = true;
+		public int gLateAdjust;
+		public int gVelocityScale = 100;
+		public bool gPianoAdjust;
+		public bool gPiano500ms = true;
+		public int gPianoChannel;
 
 		/// <summary>
 		/// The saved settings; a field with no saved value keeps its default.
@@ -56,6 +71,11 @@ namespace InternetMIDI
 				}
 			}
 			return settings;
+		}
+
+		public GlobalSettings MemberwiseCopy()
+		{
+			return (GlobalSettings)MemberwiseClone();
 		}
 
 		public void Save()

@@ -27,10 +27,16 @@ namespace InternetMIDI
 		private void IMThing2()
 		{
 			monitorDevicesStop.Set();
+			Module1.CloseListeningSocket();
 			Module1.CloseMIDIInput();
 			Module1.CloseMIDIOutput();
 			globalSettings.Save();
 		}
+		private void BuddyButton_Click(object sender, EventArgs e)
+		{
+			throw new NotImplementedException();
+		}
+
 		private unsafe void InitializeRecordPlaybackController()
 		{
 			m_midiFile = (MIDIFile*)Module1.calloc(1u, (uint)sizeof(MIDIFile));
@@ -38,14 +44,6 @@ namespace InternetMIDI
 			m_localMidiEventDispatcher = (LocalMidiEventDispatcher*)Module1.calloc(1u, (uint)sizeof(LocalMidiEventDispatcher));
 			Module1.CreateWindowHandle((aqk*)((byte*)m_localMidiEventDispatcher + 4), this);
 			m_recordPlaybackController = (RecordPlaybackController*)Module1.calloc(1u, (uint)sizeof(RecordPlaybackController));
-		}
-		private static void HandleIncomingMessage(byte[] message, System.Net.IPEndPoint from)
-		{
-			throw new NotImplementedException();
-		}
-		private static void SendPlayEvents()
-		{
-			throw new NotImplementedException();
 		}
 		private void PublicIPAddressAndPortReplyS(uint ipAddress, int port)
 		{
@@ -172,11 +170,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void connectionLikelyDroppedTimerEventHander(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void createNewAccountMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -187,42 +180,7 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void DelaySlider_KeyPress(object sender, KeyPressEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void DelaySlider_MouseClick(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void DelaySlider_ValueChanged(object sender, decimal value)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void DelayText_MouseDoubleClick(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void delayTextBox_KeyPress(object sender, KeyPressEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void delayUpDownButton_ValueChanged(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void deleteLastNoteToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void demoTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -282,11 +240,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void internetInLightTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void internetOutLightPictureBox_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -298,11 +251,6 @@ namespace InternetMIDI
 		}
 
 		private void internetOutLightPictureBox_MouseLeave(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void internetOutLightTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -387,11 +335,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void onlineStatusLightTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void openRouterReplyTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
@@ -408,16 +351,6 @@ namespace InternetMIDI
 		}
 
 		private void pedalsPictureBox_MouseUp(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void pingTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void playMIDIEventsTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -457,17 +390,7 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void ScaleVelocitiesSlider_ValueChanged(object sender, decimal value)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void sendLogFileToMelreLioToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void sessionTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}

@@ -8,7 +8,7 @@ namespace InternetMIDI
 	public partial class MainWindow
 	{
 		// The window the static MIDI callbacks reach.
-		static MainWindow sMainWindow;
+		internal static MainWindow sMainWindow;
 		// Set when the window closes, to end the device monitor thread.
 		ManualResetEvent monitorDevicesStop = new ManualResetEvent(false);
 		// The light of each channel check, from 10 (lit) down to 0; channelLightTimer dims them.
@@ -115,7 +115,7 @@ namespace InternetMIDI
 		{
 			try
 			{
-				HandleLocalMIDI((byte*)theMidiInputEvent, theRealTime, midiDataLength, animateKeysAndPedals);
+				HandleLocalMIDI((byte*)theMidiInputEvent, theRealTime, midiDataLength, forTestSeq, animateKeysAndPedals);
 			}
 			finally
 			{
@@ -126,9 +126,9 @@ namespace InternetMIDI
 		/// <summary>
 		/// One message of the local input: dropped on an unchecked channel, else it lights its
 		/// channel, goes through Local MIDI Thru to the output device, moves the keys and pedals
-		/// on screen and goes to the send queue (NotifyMIDIInputEvent).
+		/// on screen and goes to the peer through the send queue (NotifyMIDIInputEvent).
 		/// </summary>
-		private unsafe void HandleLocalMIDI(byte* data, uint time, int length, bool animateKeysAndPedals)
+		private unsafe void HandleLocalMIDI(byte* data, uint time, int length, bool forTestSeq, bool animateKeysAndPedals)
 		{
 			int type = Module1.typeFromStatusByte(data[0]);
 			if (type < 0)
@@ -140,7 +140,8 @@ namespace InternetMIDI
 					return;
 				LightChannel(channel);
 			}
-			if (GetGMIDIThru() && !Module1.MIDIthruFilter(type))
+			// A test sequence is played here only when Also Play Locally says so.
+			if (forTestSeq ? alsoPlayLocallyCheckBox.Checked : GetGMIDIThru() && !Module1.MIDIthruFilter(type))
 				SendThru(data, length, channel);
 			if (animateKeysAndPedals && length >= 3)
 			{
@@ -150,8 +151,8 @@ namespace InternetMIDI
 					Module1.NotifyPedalDownUp(data[1], data[2]);
 			}
 			midiEvent* evp = NewMIDIEvent(data, length, (byte)type, channel, time);
-			if (evp != null)
-				Module1.NotifyMIDIInputEvent(evp);
+			if (evp != null && Module1.NotifyMIDIInputEvent(evp))
+				SendQueuedMIDI();
 		}
 
 		/// <summary>

@@ -80,6 +80,27 @@ namespace InternetMIDI
 			this.RegisterIMMenuItem.Size = new System.Drawing.Size(296, 22);
 			this.RegisterIMMenuItem.Click += new System.EventHandler(this.RegisterIMMenuItem_Click);
 			// 
+			// Internet Setup handlers
+			// 
+			this.StartStopConnectionButton.Click += new System.EventHandler(this.StartStopConnectionButton_Click);
+			this.UseDefaultPortButton.Click += new System.EventHandler(this.UseDefaultPortButton_Click);
+			this.PortNumberTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PortNumberTextBox_KeyPress);
+			this.clearInternetDelayFieldsButton.Click += new System.EventHandler(this.clearInternetDelayFieldsButton_Click);
+			this.sendTestScaleButton.Click += new System.EventHandler(this.sendTestScaleButton_Click);
+			this.addBuddyButton.Click += new System.EventHandler(this.AddressButton_Click);
+			this.editBuddyButton.Click += new System.EventHandler(this.AddressButton_Click);
+			this.deleteBuddyButton.Click += new System.EventHandler(this.AddressButton_Click);
+			this.allowIPConnectionsCheckBox.CheckedChanged += new System.EventHandler(this.allowIPConnectionsCheckBox_CheckedChanged);
+			this.SetBufferAutoRadio.CheckedChanged += new System.EventHandler(this.BufferRadio_CheckedChanged);
+			this.SetBufferManualRadio.CheckedChanged += new System.EventHandler(this.BufferRadio_CheckedChanged);
+			this.DontAdjustRadio.CheckedChanged += new System.EventHandler(this.BufferRadio_CheckedChanged);
+			this.AdjustForSlightlyRadio.CheckedChanged += new System.EventHandler(this.BufferRadio_CheckedChanged);
+			this.AdjustForAllRadio.CheckedChanged += new System.EventHandler(this.BufferRadio_CheckedChanged);
+			this.LocalAcousticPianoAdjustCheck.CheckedChanged += new System.EventHandler(this.AcousticPiano_Changed);
+			this.AcousticPiano500msRadio.CheckedChanged += new System.EventHandler(this.AcousticPiano_Changed);
+			this.AcousticPianoRealTimeRadio.CheckedChanged += new System.EventHandler(this.AcousticPiano_Changed);
+			this.AcousticPianoChanPopup.SelectedIndexChanged += new System.EventHandler(this.AcousticPiano_Changed);
+			// 
 			// MIDIThruCheck
 			// 
 			this.MIDIThruCheck.CheckedChanged += new System.EventHandler(this.MIDIThruCheck_CheckedChanged);
@@ -255,6 +276,9 @@ namespace InternetMIDI
 			// InternetSetupPanel
 			// 
 			this.InternetSetupPanel.Controls.Add(this.BuddyListTabControl);
+			this.InternetSetupPanel.Controls.Add(this.addBuddyButton);
+			this.InternetSetupPanel.Controls.Add(this.editBuddyButton);
+			this.InternetSetupPanel.Controls.Add(this.deleteBuddyButton);
 			this.InternetSetupPanel.Controls.Add(this.pictureBox1);
 			this.InternetSetupPanel.Controls.Add(this.StartStopConnectionButton);
 			this.InternetSetupPanel.Controls.Add(this.sessionTimeText);
@@ -298,7 +322,7 @@ namespace InternetMIDI
 			this.BuddyListTabControl.Location = new System.Drawing.Point(6, 6);
 			this.BuddyListTabControl.Name = "BuddyListTabControl";
 			this.BuddyListTabControl.SelectedIndex = 0;
-			this.BuddyListTabControl.Size = new System.Drawing.Size(256, 311);
+			this.BuddyListTabControl.Size = new System.Drawing.Size(256, 281);
 			this.BuddyListTabControl.TabIndex = 0;
 			// 
 			// tabPage1
@@ -311,9 +335,6 @@ namespace InternetMIDI
 			this.tabPage1.Controls.Add(this.label19);
 			this.tabPage1.Controls.Add(this.availabilityComboBox);
 			this.tabPage1.Controls.Add(this.BuddiesListBox);
-			this.tabPage1.Controls.Add(this.addBuddyButton);
-			this.tabPage1.Controls.Add(this.editBuddyButton);
-			this.tabPage1.Controls.Add(this.deleteBuddyButton);
 			this.tabPage1.Location = new System.Drawing.Point(4, 22);
 			this.tabPage1.Name = "tabPage1";
 			this.tabPage1.Size = new System.Drawing.Size(248, 285);
@@ -397,7 +418,7 @@ namespace InternetMIDI
 			// 
 			// addBuddyButton
 			// 
-			this.addBuddyButton.Location = new System.Drawing.Point(6, 257);
+			this.addBuddyButton.Location = new System.Drawing.Point(6, 292);
 			this.addBuddyButton.Name = "addBuddyButton";
 			this.addBuddyButton.Size = new System.Drawing.Size(75, 23);
 			this.addBuddyButton.TabIndex = 8;
@@ -406,7 +427,7 @@ namespace InternetMIDI
 			// 
 			// editBuddyButton
 			// 
-			this.editBuddyButton.Location = new System.Drawing.Point(87, 257);
+			this.editBuddyButton.Location = new System.Drawing.Point(96, 292);
 			this.editBuddyButton.Name = "editBuddyButton";
 			this.editBuddyButton.Size = new System.Drawing.Size(75, 23);
 			this.editBuddyButton.TabIndex = 9;
@@ -415,7 +436,7 @@ namespace InternetMIDI
 			// 
 			// deleteBuddyButton
 			// 
-			this.deleteBuddyButton.Location = new System.Drawing.Point(167, 257);
+			this.deleteBuddyButton.Location = new System.Drawing.Point(186, 292);
 			this.deleteBuddyButton.Name = "deleteBuddyButton";
 			this.deleteBuddyButton.Size = new System.Drawing.Size(75, 23);
 			this.deleteBuddyButton.TabIndex = 10;
@@ -440,12 +461,12 @@ namespace InternetMIDI
 			this.IPAddressesListBox.IntegralHeight = false;
 			this.IPAddressesListBox.Location = new System.Drawing.Point(6, 6);
 			this.IPAddressesListBox.Name = "IPAddressesListBox";
-			this.IPAddressesListBox.Size = new System.Drawing.Size(236, 242);
+			this.IPAddressesListBox.Size = new System.Drawing.Size(236, 212);
 			this.IPAddressesListBox.TabIndex = 0;
 			// 
 			// allowIPConnectionsCheckBox
 			// 
-			this.allowIPConnectionsCheckBox.Location = new System.Drawing.Point(6, 257);
+			this.allowIPConnectionsCheckBox.Location = new System.Drawing.Point(6, 224);
 			this.allowIPConnectionsCheckBox.Name = "allowIPConnectionsCheckBox";
 			this.allowIPConnectionsCheckBox.Size = new System.Drawing.Size(236, 18);
 			this.allowIPConnectionsCheckBox.TabIndex = 1;
