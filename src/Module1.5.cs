@@ -413,6 +413,7 @@ internal unsafe partial class Module1
 
 	internal static void RedrawKeyboard()
 	{
+		InternetMIDI.MainWindow.RedrawKeyboard();
 	}
 
 	internal static void ClearLogQueue(midiEvent** queuerootptr)

@@ -46,6 +46,9 @@ internal unsafe partial class Module1
     internal static readonly byte[] localDownKeys = new byte[128];
     internal static readonly byte[] remoteDownKeys = new byte[128];
     internal static readonly int[] pedalValues = new int[128];
+    // The velocity of the last key pressed locally and remotely, for the velocity meters.
+    internal static int lastLocalVelocity;
+    internal static int lastRemoteVelocity;
 
     // The event filters of the Filter Local and Filter Remote dialogs: bit n drops events of type n
     // (typeFromStatusByte); the pedal bits drop only that pedal's controller.
@@ -311,6 +314,14 @@ internal unsafe partial class Module1
         try
         {
             (isLocal ? localDownKeys : remoteDownKeys)[pitch & 127] = isKeyDown ? (byte)velocity : (byte)0;
+            if (isKeyDown && isLocal)
+            {
+                lastLocalVelocity = velocity;
+            }
+            else if (isKeyDown)
+            {
+                lastRemoteVelocity = velocity;
+            }
         }
         finally
         {

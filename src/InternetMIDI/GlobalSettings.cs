@@ -33,6 +33,14 @@ namespace InternetMIDI
 		// The event filters (Module1.FilterMatches).
 		public int gLocalFilter;
 		public int gRemoteFilter;
+		// The key animations (0 blue, 1 green, 2 red, 3 black and white, 4 none), the keys shown,
+		// the pedal value the pedals on screen react from and whether the velocity meters show.
+		public int gLocalAnimation;
+		public int gRemoteAnimation = 1;
+		public int gLowestKey = 21;
+		public int gHighestKey = 108;
+		public int gPedalReactValue = 1;
+		public bool gShowMeters = true;
 
 		/// <summary>
 		/// The saved settings; a field with no saved value keeps its default.

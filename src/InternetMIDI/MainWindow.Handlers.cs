@@ -99,36 +99,11 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void blackAndWhiteRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void blackWhiteLocalKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void blueLocalKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void blueRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void buddyListUpdateTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			// Nothing to refresh without a connection.
 			if (!Module1.IsIMConnected())
 				return;
-			throw new NotImplementedException();
-		}
-
-		private void CalibrateButton_Click(object sender, EventArgs e)
-		{
 			throw new NotImplementedException();
 		}
 
@@ -247,16 +222,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void greenLocalKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void greenRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void handPositionsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -322,22 +287,12 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void keyboardDisplayOptionsButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void keySignatureDownToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
 
 		private void keySignatureUpToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void leftPedalTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -377,37 +332,12 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void noAnimationLocalKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void noAnimationRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void onlineStatusLightTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
 
 		private void openRouterReplyTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void pedalsPictureBox_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void pedalsPictureBox_MouseMove(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void pedalsPictureBox_MouseUp(object sender, MouseEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -433,21 +363,6 @@ namespace InternetMIDI
 		}
 
 		private void recoverMelreLioBuddyPasswordToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void redLocalKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void redRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void rightPedalTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}

@@ -171,6 +171,12 @@ namespace InternetMIDI
 			this.KeyboardPictureBox.Size = new System.Drawing.Size(947, 190);
 			this.KeyboardPictureBox.TabIndex = 21;
 			this.KeyboardPictureBox.TabStop = false;
+			this.KeyboardPictureBox.Paint += new System.Windows.Forms.PaintEventHandler(this.KeyboardPictureBox_Paint);
+			this.KeyboardPictureBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.KeyboardPictureBox_MouseDown);
+			this.KeyboardPictureBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.KeyboardPictureBox_MouseUp);
+			this.pedalsPictureBox.Paint += new System.Windows.Forms.PaintEventHandler(this.pedalsPictureBox_Paint);
+			this.LocalAnimationComboBox.SelectedIndexChanged += new System.EventHandler(this.LocalAnimationComboBox_SelectedIndexChanged);
+			this.RemoteAnimationComboBox.SelectedIndexChanged += new System.EventHandler(this.RemoteAnimationComboBox_SelectedIndexChanged);
 			// 
 			// MainPanelUpperLeft
 			// 

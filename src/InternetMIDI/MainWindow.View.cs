@@ -102,6 +102,7 @@ namespace InternetMIDI
 		private void MainWindow_Load(object sender, EventArgs e)
 		{
 			RestoreMIDISettings();
+			InitializeKeyboardDisplay();
 			ShowView((Mode)globalSettings.gMode);
 			SetBackgroundColor(globalSettings.gBackgroundColor);
 		}
