@@ -97,36 +97,11 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void blackAndWhiteRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void blackWhiteLocalKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void blueLocalKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void blueRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void buddyListUpdateTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			// Nothing to refresh without a connection.
 			if (!Module1.IsIMConnected())
 				return;
-			throw new NotImplementedException();
-		}
-
-		private void CalibrateButton_Click(object sender, EventArgs e)
-		{
 			throw new NotImplementedException();
 		}
 
@@ -205,16 +180,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void greenLocalKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void greenRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void handPositionsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -270,22 +235,12 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void keyboardDisplayOptionsButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void keySignatureDownToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
 
 		private void keySignatureUpToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void leftPedalTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -325,32 +280,7 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void noAnimationLocalKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void noAnimationRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void openRouterReplyTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void pedalsPictureBox_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void pedalsPictureBox_MouseMove(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void pedalsPictureBox_MouseUp(object sender, MouseEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -366,21 +296,6 @@ namespace InternetMIDI
 		}
 
 		private void recoverMelreLioBuddyPasswordToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void redLocalKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void redRemoteKBMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void rightPedalTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
