@@ -357,15 +357,15 @@ internal partial class Module1
             }
             while (next != null);
         }
-        *(int*)(stream + 24) = 0;
-        *(int*)(stream + 32) = 0;
+        *(EventSpec**)(stream + 24) = null;
+        *(EventSpec**)(stream + 32) = null;
         *(int*)(stream + 60) = 0;
         *(int*)(stream + 76) = 0;
         *(sbyte*)(stream + 84) = 0;
     }
 
     /// <summary>
-    /// Writes each event's scaled time at offset 8 from its raw time at offset 4, and stores the
+    /// Writes each event's scaled time at offset 12 from its raw time at offset 8, and stores the
     /// largest raw time at offset 48. An empty list stores 0.
     /// </summary>
     internal static unsafe void ScaleEventTimes(EventStream* a)
@@ -378,18 +378,18 @@ internal partial class Module1
             int* speedPercent = (int*)(stream + 44);
             do
             {
-                int time = *(int*)((byte*)spec + 4);
+                int time = *(int*)((byte*)spec + 8);
                 maxTime = time <= maxTime ? maxTime : time;
                 int percent = *speedPercent;
                 // At 100 percent the raw time is copied unchanged, which avoids any rounding
                 // drift.
                 if (percent == 100)
                 {
-                    *(int*)((byte*)spec + 8) = time;
+                    *(int*)((byte*)spec + 12) = time;
                 }
                 else
                 {
-                    *(int*)((byte*)spec + 8) = (int)(time / (percent / 100d) + 0.5);
+                    *(int*)((byte*)spec + 12) = (int)(time / (percent / 100d) + 0.5);
                 }
                 spec = *(EventSpec**)spec;
             }
@@ -412,7 +412,7 @@ internal partial class Module1
             {
                 spec = next;
             }
-            return *(int*)((byte*)spec + 4);
+            return *(int*)((byte*)spec + 8);
         }
         return 0;
     }

@@ -26,15 +26,15 @@ internal partial class Module1
 
 	private const int StreamHandleOffset = 24;
 	private const int StreamEventListOffset = 32;
-	private const int StreamActiveOffset = 37;
+	private const int StreamActiveOffset = 56;
 	private const int StreamVolumeOffset = 40;
 	private const int StreamTempoPercentOffset = 44;
 	private const int StreamTempoOffset = 48;
 	private const int StreamPitchOffset = 52;
 	private const int StreamClockOffset = 64;
 
-	private const int EventTimeOffset = 4;
-	private const int EventScaledTimeOffset = 8;
+	private const int EventTimeOffset = 8;
+	private const int EventScaledTimeOffset = 12;
 
 	// (STRING) iterators
 	internal static unsafe sbyte* GetPointer(std.StringIterator* iterator)

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
@@ -248,42 +251,241 @@ internal unsafe partial class Module1
 
     internal static int GetEventCount(EventStream* stream)
     {
-        throw new NotImplementedException();
+        return stream->eventCount;
     }
 
+    /// <summary>
+    /// Adds an event at the end of the stream's list, its size bytes of data kept right after it.
+    /// </summary>
     internal static void AppendEvent(EventStream* stream, int time, byte statusByte, int size, byte* data)
     {
-        throw new NotImplementedException();
+        EventSpec* added = (EventSpec*)calloc(1u, (uint)(sizeof(EventSpec) + size));
+        added->time = time;
+        added->scaledTime = time;
+        added->statusByte = statusByte;
+        added->size = size;
+        added->data = (byte*)(added + 1);
+        memmove(added->data, data, (uint)size);
+        EventSpec** link = &stream->events;
+        while (*link != null)
+        {
+            link = &(*link)->next;
+        }
+        *link = added;
+        stream->eventCount++;
     }
 
+    /// <summary>
+    /// One tick of playback of stream 0. While seeking or cueing the position follows the position
+    /// slider and the events it passes are skipped; while suspended it stays. Otherwise it moves on
+    /// by the time since the last tick, every event now due goes to the observers with the stream's
+    /// pitch offset and volume, the slider shows the position and the end of the events stops.
+    /// </summary>
     internal static void HandleTimerLoop(TimerLoop* loop)
     {
-        throw new NotImplementedException();
+        MIDIFile* file = loop->file;
+        EventStream* stream = GetStream(&file->streams, 0u);
+        if (!stream->active)
+        {
+            return;
+        }
+        _LARGE_INTEGER now;
+        xplRightNow(&now);
+        int elapsed = (int)((now.QuadPart - stream->clock) / 1000);
+        stream->clock += elapsed * 1000L;
+        RecordPlaybackCenterPanel* panel = file->panel;
+        if (panel != null && (IsSeeking(file) || IsCueing(file)))
+        {
+            stream->position = GetSliderValue(panel->positionSlider);
+            stream->current = stream->events;
+            while (stream->current != null && stream->current->scaledTime < stream->position)
+            {
+                stream->current = stream->current->next;
+            }
+            return;
+        }
+        if (IsSuspended(file))
+        {
+            return;
+        }
+        stream->position += elapsed;
+        for (; stream->current != null && stream->current->scaledTime <= stream->position; stream->current = stream->current->next)
+        {
+            EventSpec* spec = stream->current;
+            byte* message = stackalloc byte[spec->size];
+            memmove(message, spec->data, (uint)spec->size);
+            int type = typeFromStatusByte(spec->statusByte);
+            if (type >= 1 && type <= 3)
+            {
+                message[1] = (byte)Math.Max(0, Math.Min(127, message[1] + stream->pitchOffset));
+                if (type == 1)
+                {
+                    message[2] = (byte)Math.Min(127, message[2] * stream->volume / 100);
+                }
+            }
+            for (MIDIFileObserver** observer = file->observers.first; observer != file->observers.last; observer++)
+            {
+                DispatcherMIDIInputCallback((LocalMidiEventDispatcher*)*observer, (sbyte*)message, (uint)spec->scaledTime, spec->size, false, stream->volume, true);
+            }
+        }
+        if (panel != null)
+        {
+            SetPositionSliderValue(panel, stream->position);
+        }
+        if (stream->current == null)
+        {
+            StopPlaying(file, 0, 0, false, true);
+        }
     }
 
+    /// <summary>
+    /// Reads the standard MIDI file into buffer and its events into stream 0, named after the
+    /// file: the tempo and time-signature changes of every track go to the tempo map, then the
+    /// channel and system-exclusive events of all tracks go to the stream in time order, at their
+    /// time in milliseconds under that map.
+    /// </summary>
     internal static void ReadMIDIFile(MIDIFile* file, sbyte* fileName, std.ByteVector* buffer)
     {
-        throw new NotImplementedException();
+        foreach (byte read in File.ReadAllBytes(new string(fileName)))
+        {
+            byte value = read;
+            PushByte(buffer, &value);
+        }
+        EventStream* stream = GetStream(&file->streams, 0u);
+        ClearEvents(stream);
+        FreeTempoChanges(file);
+        AssignCString((std.String*)stream, fileName);
+        byte* data = buffer->first;
+        int count = (int)(buffer->last - data);
+        if (count < 14 || BigEndian(data, 4) != 0x4D546864)
+        {
+            return;
+        }
+        int tracks = BigEndian(data + 10, 2);
+        int division = BigEndian(data + 12, 2);
+        List<KeyValuePair<int, byte[]>> events = new List<KeyValuePair<int, byte[]>>();
+        int index = 8 + BigEndian(data + 4, 4);
+        for (int track = 0; track < tracks && index + 8 <= count; track++)
+        {
+            int end = Math.Min(count, index + 8 + BigEndian(data + index + 4, 4));
+            index += 8;
+            int clicks = 0;
+            byte status = 0;
+            while (index < end)
+            {
+                clicks += ReadVariableLength(file, data, &index);
+                byte first = data[index];
+                if (first == 0xFF || first == 0xF0 || first == 0xF7)
+                {
+                    // A meta event: FF, its type and its length; a system-exclusive one: F0 or F7
+                    // and its length.
+                    byte type = data[index + 1];
+                    index += first == 0xFF ? 2 : 1;
+                    int length = ReadVariableLength(file, data, &index);
+                    byte* body = data + index;
+                    if (first == 0xFF && type == 0x51)
+                    {
+                        AddTempoChange(file, clicks, BigEndian(body, 3), division);
+                    }
+                    else if (first == 0xFF && type == 0x58)
+                    {
+                        AddTimeSignatureChange(file, clicks, division, body[0], (short)(1 << body[1]));
+                    }
+                    else if (first == 0xF0)
+                    {
+                        byte[] message = new byte[length + 1];
+                        message[0] = 0xF0;
+                        Marshal.Copy((IntPtr)body, message, 1, length);
+                        events.Add(new KeyValuePair<int, byte[]>(clicks, message));
+                    }
+                    index += length;
+                    continue;
+                }
+                if (first >= 0x80)
+                {
+                    status = first;
+                    index++;
+                }
+                byte[] channelMessage = new byte[MIDIMessageLength(status)];
+                channelMessage[0] = status;
+                Marshal.Copy((IntPtr)(data + index), channelMessage, 1, channelMessage.Length - 1);
+                index += channelMessage.Length - 1;
+                events.Add(new KeyValuePair<int, byte[]>(clicks, channelMessage));
+            }
+            index = end;
+        }
+        foreach (KeyValuePair<int, byte[]> item in events.OrderBy(item => item.Key))
+        {
+            fixed (byte* message = item.Value)
+            {
+                AppendEvent(stream, ClicksToMilliseconds(file, item.Key, division), message[0], item.Value.Length, message);
+            }
+        }
     }
 
+    /// <summary>
+    /// A number of count bytes, most significant first.
+    /// </summary>
+    internal static int BigEndian(byte* data, int count)
+    {
+        int value = 0;
+        for (int i = 0; i < count; i++)
+        {
+            value = value << 8 | data[i];
+        }
+        return value;
+    }
+
+    /// <summary>
+    /// Plays stream which from its start: its times scaled to its tempo percent, the position
+    /// slider's range set to its length, and the second timer loop pacing it every 10 ms.
+    /// </summary>
     internal static void StartPlaying(MIDIFile* file, int which, std.ByteVector* buffer, sbyte* fileName)
     {
-        throw new NotImplementedException();
+        EventStream* stream = GetStream(&file->streams, (uint)which);
+        ScaleEventTimes(stream);
+        stream->current = stream->events;
+        stream->position = 0;
+        xplRightNow((_LARGE_INTEGER*)&stream->clock);
+        stream->active = true;
+        if (file->panel != null)
+        {
+            ctrlSlider* slider = file->panel->positionSlider;
+            slider->maxValue = stream->length * 100 / stream->tempoPercent;
+            slider->valueRange = slider->maxValue - slider->minValue;
+            SetPositionSliderValue(file->panel, 0);
+        }
+        TimerLoop* loop = (TimerLoop*)((byte*)file + SecondTimerLoopOffset);
+        loop->file = file;
+        IntPtr playing = (IntPtr)file;
+        wxTimerStart((wxTimer*)loop, 10, () => HandleSecondTimerLoop((MIDIFile*)playing));
     }
 
     internal static void StopPlaying(MIDIFile* file, int which, int flags, bool midiThruRestoreValue, bool notify)
     {
-        throw new NotImplementedException();
+        GetStream(&file->streams, (uint)which)->active = false;
+        wxTimerStop((wxTimer*)((byte*)file + SecondTimerLoopOffset));
     }
 
+    /// <summary>
+    /// The stream's times in ticks: 500 ticks a beat at 120 beats a minute, a tick a millisecond;
+    /// the value is the stream's length in ticks.
+    /// </summary>
     internal static void hqy(EventStreamInfo* info)
     {
-        throw new NotImplementedException();
+        info->ticksPerBeat = 500;
+        SetBeatsPerMinute(info, 120.0);
+        info->value = MilliSecToTicks(info, GetLastEventTime(*(EventStream**)info));
     }
 
+    /// <summary>
+    /// The combo box of stream names starts with no selection.
+    /// </summary>
     internal static EventStreamNameComboBox* iee(EventStreamNameComboBox* comboBox)
     {
-        throw new NotImplementedException();
+        *comboBox = default(EventStreamNameComboBox);
+        InitChoice((wxChoice*)comboBox);
+        return comboBox;
     }
 
     internal static bool LocalFilter(byte status, byte channel, byte data1)

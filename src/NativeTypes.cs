@@ -23,17 +23,18 @@ internal unsafe struct midiEvent
 }
 
 /// <summary>
-/// One recorded event of an EventStream list: the next link at 0, the raw time at 4 and the
-/// tempo-scaled time at 8, then the status byte, the data size and the data.
+/// One recorded event of an EventStream list: the next link at 0, the raw time at 8 and the
+/// tempo-scaled time at 12 (past the 8-byte link), then the status byte, the data size and the
+/// data, which AppendEvent keeps right after the struct.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 32)]
 internal unsafe struct EventSpec
 {
     [FieldOffset(0)] public EventSpec* next;
-    [FieldOffset(4)] public int time;
-    [FieldOffset(8)] public int scaledTime;
-    [FieldOffset(12)] public byte statusByte;
-    [FieldOffset(16)] public int size;
+    [FieldOffset(8)] public int time;
+    [FieldOffset(12)] public int scaledTime;
+    [FieldOffset(16)] public byte statusByte;
+    [FieldOffset(20)] public int size;
     [FieldOffset(24)] public byte* data;
 }
 
@@ -55,11 +56,23 @@ internal unsafe struct TempoSpec
 
 /// <summary>
 /// A named stream of recorded events: the name string at 0, the event list and the playback
-/// settings at the offsets Module1.3 and Module1.6 use.
+/// settings at the offsets Module1.3 and Module1.6 use. current is the next event to play, the
+/// anchor of SetTempoPercent; length is the last raw time (ScaleEventTimes); clock is the time of
+/// the last timer tick in microseconds and position the playing time in scaled milliseconds.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 96)]
 internal unsafe struct EventStream
 {
+    [FieldOffset(24)] public EventSpec* events;
+    [FieldOffset(32)] public EventSpec* current;
+    [FieldOffset(40)] public int volume;
+    [FieldOffset(44)] public int tempoPercent;
+    [FieldOffset(48)] public int length;
+    [FieldOffset(52)] public int pitchOffset;
+    [FieldOffset(56)] public bool active;
+    [FieldOffset(60)] public int eventCount;
+    [FieldOffset(64)] public long clock;
+    [FieldOffset(76)] public int position;
     [FieldOffset(88)] public int trackState;
 }
 
@@ -78,6 +91,9 @@ internal unsafe struct EventStreamList
 [StructLayout(LayoutKind.Explicit, Size = 24)]
 internal struct EventStreamInfo
 {
+    [FieldOffset(8)] public short ticksPerBeat;
+    [FieldOffset(12)] public int ticksPerSecond;
+    [FieldOffset(16)] public int value;
 }
 
 /// <summary>
@@ -100,13 +116,16 @@ internal unsafe struct TempoSpecQueue
 }
 
 /// <summary>
-/// The MIDI file engine. The observer vector is at 0, the stream list at 28, the recording and
-/// playing state from 616 and the three timer loops at 628, 704 and 856 (Module1.6); the named
-/// queues of Module1.7 follow from 960.
+/// The MIDI file engine. The observer vector is at 0, the stream list at 28, the panel that shows
+/// the position at 56, the recording and playing state from 616 and the three timer loops at 628,
+/// 704 and 856 (Module1.6); the named queues of Module1.7 follow from 960.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 1176)]
 internal unsafe struct MIDIFile
 {
+    [FieldOffset(0)] public std.ObserverVector observers;
+    [FieldOffset(28)] public EventStreamList streams;
+    [FieldOffset(56)] public RecordPlaybackCenterPanel* panel;
     [FieldOffset(960)] public TempoSpec* pTabChanges;
     [FieldOffset(968)] public EventStreamQueue eventQueueA;
     [FieldOffset(992)] public EventStreamQueue eventQueueB;
@@ -140,15 +159,22 @@ internal struct LocalMidiEventDispatcher
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 64)]
-internal struct RecordPlaybackController
+/// <summary>
+/// The record and playback controller: the engine, its player and the panel of its buttons.
+/// </summary>
+[StructLayout(LayoutKind.Explicit, Size = 64)]
+internal unsafe struct RecordPlaybackController
 {
+    [FieldOffset(0)] public MIDIFile* midiFile;
+    [FieldOffset(8)] public MIDIFilePlayer* player;
+    [FieldOffset(16)] public RecordPlaybackCenterPanel* panel;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 560)]
 internal unsafe struct RecordPlaybackCenterPanel
 {
     [FieldOffset(520)] public ctrlSlider* positionSlider;
+    [FieldOffset(528)] public EventStreamNameComboBox* streamNames;
 }
 
 /// <summary>
@@ -166,8 +192,15 @@ internal struct EventStreamNameComboBox
 [StructLayout(LayoutKind.Explicit, Size = 520)]
 internal struct ctrlSlider
 {
+    [FieldOffset(404)] public int maxValue;
     [FieldOffset(408)] public int minValue;
+    [FieldOffset(420)] public bool inverted;
+    [FieldOffset(424)] public int maxPixel;
+    [FieldOffset(428)] public int minPixel;
     [FieldOffset(432)] public int value;
+    [FieldOffset(436)] public int pixel;
+    [FieldOffset(444)] public double valueRange;
+    [FieldOffset(452)] public double pixelRange;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 12)]
@@ -209,9 +242,13 @@ internal struct Rect
     public int bottom;
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 76)]
-internal struct TimerLoop
+/// <summary>
+/// A wxTimer (its stand-in state at 0) that runs HandleTimerLoop for the MIDIFile at 8.
+/// </summary>
+[StructLayout(LayoutKind.Explicit, Size = 76)]
+internal unsafe struct TimerLoop
 {
+    [FieldOffset(8)] public MIDIFile* file;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 76)]

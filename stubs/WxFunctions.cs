@@ -94,6 +94,33 @@ internal unsafe partial class Module1
     internal static void khx(wxTimer* timer)
     {
     }
+
+    /// <summary>
+    /// wxTimer::Start: notify runs every milliseconds on the thread that started the timer, as wx
+    /// runs Notify on the GUI thread. A Forms timer does it, held through a GCHandle kept in the
+    /// wxTimer's first 8 bytes.
+    /// </summary>
+    internal static void wxTimerStart(wxTimer* timer, int milliseconds, System.Action notify)
+    {
+        wxTimerStop(timer);
+        System.Windows.Forms.Timer forms = new System.Windows.Forms.Timer { Interval = milliseconds };
+        forms.Tick += (sender, e) => notify();
+        *(System.IntPtr*)timer = GCHandle.ToIntPtr(GCHandle.Alloc(forms));
+        forms.Start();
+    }
+
+    internal static void wxTimerStop(wxTimer* timer)
+    {
+        System.IntPtr handle = *(System.IntPtr*)timer;
+        if (handle == System.IntPtr.Zero)
+        {
+            return;
+        }
+        GCHandle held = GCHandle.FromIntPtr(handle);
+        ((System.Windows.Forms.Timer)held.Target).Dispose();
+        held.Free();
+        *(System.IntPtr*)timer = System.IntPtr.Zero;
+    }
 }
 
 internal static unsafe partial class Module2

@@ -29,15 +29,8 @@ namespace InternetMIDI
 			monitorDevicesStop.Set();
 			Module1.CloseMIDIInput();
 			Module1.CloseMIDIOutput();
+			ReleaseRecordPlaybackController();
 			globalSettings.Save();
-		}
-		private unsafe void InitializeRecordPlaybackController()
-		{
-			m_midiFile = (MIDIFile*)Module1.calloc(1u, (uint)sizeof(MIDIFile));
-			m_midiFilePlayer = Module1.ConstructMIDIFilePlayer((MIDIFilePlayer*)Module1.calloc(1u, (uint)sizeof(MIDIFilePlayer)), m_midiFile);
-			m_localMidiEventDispatcher = (LocalMidiEventDispatcher*)Module1.calloc(1u, (uint)sizeof(LocalMidiEventDispatcher));
-			Module1.CreateWindowHandle((aqk*)((byte*)m_localMidiEventDispatcher + 4), this);
-			m_recordPlaybackController = (RecordPlaybackController*)Module1.calloc(1u, (uint)sizeof(RecordPlaybackController));
 		}
 		private static void HandleIncomingMessage(byte[] message, System.Net.IPEndPoint from)
 		{

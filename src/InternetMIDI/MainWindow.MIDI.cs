@@ -126,7 +126,7 @@ namespace InternetMIDI
 		/// <summary>
 		/// One message of the local input: dropped on an unchecked channel, else it lights its
 		/// channel, goes through Local MIDI Thru to the output device, moves the keys and pedals
-		/// on screen and goes to the send queue (NotifyMIDIInputEvent).
+		/// on screen, is recorded while recording and goes to the send queue (NotifyMIDIInputEvent).
 		/// </summary>
 		private unsafe void HandleLocalMIDI(byte* data, uint time, int length, bool animateKeysAndPedals)
 		{
@@ -149,6 +149,8 @@ namespace InternetMIDI
 				else if (type == 4 && Module1.isPedal(data[1]))
 					Module1.NotifyPedalDownUp(data[1], data[2]);
 			}
+			if (m_midiFile != null)
+				Module1.RecordEvent(m_midiFile, (int)time, data[0], length, data);
 			midiEvent* evp = NewMIDIEvent(data, length, (byte)type, channel, time);
 			if (evp != null)
 				Module1.NotifyMIDIInputEvent(evp);

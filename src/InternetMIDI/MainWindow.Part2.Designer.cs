@@ -16,6 +16,7 @@ namespace InternetMIDI
 				singleInstanceMutex.Close();
 				singleInstanceMutex = null;
 			}
+			ReleaseRecordPlaybackController();
 			base.Dispose(disposing);
 		}
 
