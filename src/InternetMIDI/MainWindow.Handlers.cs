@@ -24,39 +24,37 @@ namespace InternetMIDI
 			Module1.RegisterButtonReleasedEventType();
 			globalSettings = GlobalSettings.Load();
 		}
+
 		private void IMThing2()
 		{
 			monitorDevicesStop.Set();
 			Module1.CloseListeningSocket();
 			Module1.CloseMIDIInput();
 			Module1.CloseMIDIOutput();
+			ReleaseRecordPlaybackController();
 			globalSettings.Save();
 		}
+
 		private void BuddyButton_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
 
-		private unsafe void InitializeRecordPlaybackController()
-		{
-			m_midiFile = (MIDIFile*)Module1.calloc(1u, (uint)sizeof(MIDIFile));
-			m_midiFilePlayer = Module1.ConstructMIDIFilePlayer((MIDIFilePlayer*)Module1.calloc(1u, (uint)sizeof(MIDIFilePlayer)), m_midiFile);
-			m_localMidiEventDispatcher = (LocalMidiEventDispatcher*)Module1.calloc(1u, (uint)sizeof(LocalMidiEventDispatcher));
-			Module1.CreateWindowHandle((aqk*)((byte*)m_localMidiEventDispatcher + 4), this);
-			m_recordPlaybackController = (RecordPlaybackController*)Module1.calloc(1u, (uint)sizeof(RecordPlaybackController));
-		}
 		private void PublicIPAddressAndPortReplyS(uint ipAddress, int port)
 		{
 			throw new NotImplementedException();
 		}
+
 		private static void publicIPAddressAndPortReply(uint ipAddress, int port)
 		{
 			throw new NotImplementedException();
 		}
+
 		private unsafe void UpdateBuddyListStatusReplyS(sbyte* reply)
 		{
 			throw new NotImplementedException();
 		}
+
 		private static unsafe void updateBuddyListStatusReply(sbyte* reply)
 		{
 			throw new NotImplementedException();
