@@ -431,6 +431,10 @@ internal unsafe partial class Module1
 
 	internal static void AppendToScreenLog(sbyte* message)
 	{
+		if (screenLog != null)
+		{
+			screenLog.Items.Add(new string(message));
+		}
 	}
 
 	internal static byte getChannel(byte x)

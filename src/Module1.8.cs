@@ -123,6 +123,51 @@ internal unsafe partial class Module1
         return crt_strncpy(dest, source, (UIntPtr)count);
     }
 
+    // The log the next AppendToScreenLog lines go to.
+    internal static System.Windows.Forms.ListBox screenLog;
+
+    static readonly string[] typeNames = { null, "Note On", "Note Off", "Key Pressure", "Control Change",
+        "Program Change", "Channel Pressure", "Pitch Bend", "Song Position", "Song Select", "Clock", "Start",
+        "Continue", "Stop", "Tune Request", "Active Sensing", "System Reset", "System Exclusive", "Time Code" };
+
+    /// <summary>
+    /// One readable line for a logged event: its time, type, channel (1 to 16, or - for system
+    /// messages) and data bytes in hex.
+    /// </summary>
+    internal static string MIDIEventLogLine(midiEvent* evp)
+    {
+        string data;
+        if (evp->status == 17)
+        {
+            byte[] sysex = new byte[evp->length];
+            Marshal.Copy((IntPtr)((byte*)evp + 36), sysex, 0, sysex.Length);
+            data = BitConverter.ToString(sysex).Replace('-', ' ');
+        }
+        else
+        {
+            int length = MIDIMessageLength(evp->statusByte);
+            data = length > 2 ? evp->data1.ToString("X2") + " " + evp->data2.ToString("X2") : length > 1 ? evp->data1.ToString("X2") : "";
+        }
+        string type = evp->status < typeNames.Length ? typeNames[evp->status] : "Unknown";
+        string channel = evp->channel == 0xFF ? "-" : (evp->channel + 1).ToString();
+        return string.Format("{0} ms  {1}  ch {2}  {3}", evp->time, type, channel, data).TrimEnd();
+    }
+
+    /// <summary>
+    /// Appends a line for each event of the queue to the log, then empties the queue.
+    /// </summary>
+    internal static void LogMIDIEvents(midiEvent** queue, System.Windows.Forms.ListBox log)
+    {
+        screenLog = log;
+        for (midiEvent* evp = *queue; evp != null; evp = evp->pNextEvent)
+        {
+            IntPtr line = Marshal.StringToHGlobalAnsi(MIDIEventLogLine(evp));
+            AppendToScreenLog((sbyte*)line);
+            Marshal.FreeHGlobal(line);
+        }
+        ClearLogQueue(queue);
+    }
+
     internal static bool FilterMatches(int mask, byte type, byte data1)
     {
         if (type < 31 && (mask & (1 << type)) != 0)
@@ -247,9 +292,26 @@ internal unsafe partial class Module1
         SetValue(slider, value);
     }
 
+    /// <summary>
+    /// Appends the date and the message as one line to the log file, when there is one.
+    /// </summary>
     internal static void LOGtf(sbyte* message)
     {
-        throw new NotImplementedException();
+        short file = OpenLogFile();
+        if (file == -1)
+        {
+            return;
+        }
+        long now = Time(null);
+        sbyte* date = stackalloc sbyte[26];
+        CTime(date, 26u, &now);
+        // ctime ends its text with a newline; the message goes in its place.
+        date[24] = 0;
+        string text = new string(date) + ": " + new string(message) + "\n";
+        IntPtr line = Marshal.StringToHGlobalAnsi(text);
+        _lwrite(file, (sbyte*)line, (uint)text.Length);
+        Marshal.FreeHGlobal(line);
+        _lclose(file);
     }
 
     internal static int GetEventCount(EventStream* stream)

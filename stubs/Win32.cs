@@ -99,6 +99,40 @@ internal unsafe partial class Module1
         return (int)stream.Seek(offset, (SeekOrigin)origin);
     }
 
+    /// <summary>
+    /// Writes count bytes at the file position; returns the count, or -1 for an unknown handle.
+    /// </summary>
+    internal static int _lwrite(int handle, sbyte* buffer, uint count)
+    {
+        FileStream stream;
+        if (!openFiles.TryGetValue(handle, out stream))
+        {
+            return -1;
+        }
+        byte[] bytes = new byte[count];
+        Marshal.Copy((IntPtr)buffer, bytes, 0, (int)count);
+        stream.Write(bytes, 0, bytes.Length);
+        return (int)count;
+    }
+
+    /// <summary>
+    /// Closes the file; 0, or -1 for an unknown handle.
+    /// </summary>
+    internal static int _lclose(int handle)
+    {
+        FileStream stream;
+        lock (openFiles)
+        {
+            if (!openFiles.TryGetValue(handle, out stream))
+            {
+                return -1;
+            }
+            openFiles.Remove(handle);
+        }
+        stream.Dispose();
+        return 0;
+    }
+
     private static int OpenFileHandle(string path, FileMode mode, FileAccess access)
     {
         try

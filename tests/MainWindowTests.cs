@@ -62,6 +62,9 @@ public abstract class WindowTestBase : IDisposable
                 foreach (KeyValuePair<string, object> value in savedSettings)
                     key.SetValue(value.Key, value.Value);
         Directory.Delete(tempFolder, true);
+        Array.Clear(Module1.localDownKeys, 0, 128);
+        Array.Clear(Module1.remoteDownKeys, 0, 128);
+        Array.Clear(Module1.pedalValues, 0, 128);
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -336,5 +337,57 @@ public unsafe class Module1RulesTests
         Assert.Equal(2000, port);
         Assert.False(InternetMIDI.MainWindow.ParseIPEntry("192.0.2.7:70000", out address, out port));
         Assert.False(InternetMIDI.MainWindow.ParseIPEntry("example", out address, out port));
+    }
+
+    static string LogLine(byte[] message, uint time)
+    {
+        fixed (byte* data = message)
+        {
+            midiEvent* evp = InternetMIDI.MainWindow.NewMIDIEvent(data, message.Length, (byte)Module1.typeFromStatusByte(message[0]), Module1.getChannel(message[0]), time);
+            string line = Module1.MIDIEventLogLine(evp);
+            Module1.free(evp);
+            return line;
+        }
+    }
+
+    [Fact]
+    public void LogLinesNameTheTypeChannelAndDataBytes()
+    {
+        Assert.Equal("12 ms  Note Off  ch 16  3C 00", LogLine(new byte[] { 0x8F, 0x3C, 0x00 }, 12));
+        Assert.Equal("5 ms  Channel Pressure  ch 2  40", LogLine(new byte[] { 0xD1, 0x40 }, 5));
+        Assert.Equal("7 ms  Clock  ch -", LogLine(new byte[] { 0xF8 }, 7));
+        Assert.Equal("0 ms  System Exclusive  ch -  F0 7E 7F 09 01 F7", LogLine(new byte[] { 0xF0, 0x7E, 0x7F, 0x09, 0x01, 0xF7 }, 0));
+    }
+
+    [Fact]
+    public void LogFileNeedsANameNotStartingWithADashAndGetsDatedLines()
+    {
+        sbyte* saved = Module1.dwa;
+        string path = Path.Combine(Path.GetTempPath(), "InternetMIDI.Tests." + Guid.NewGuid().ToString("N") + ".log");
+        try
+        {
+            Module1.dwa = null;
+            Assert.Equal(-1, Module1.OpenLogFile());
+            foreach (string name in new[] { "", "-" + path })
+            {
+                Module1.dwa = (sbyte*)Marshal.StringToHGlobalAnsi(name);
+                Assert.Equal(-1, Module1.OpenLogFile());
+            }
+            Module1.dwa = (sbyte*)Marshal.StringToHGlobalAnsi(path);
+            foreach (string message in new[] { "first", "second" })
+            {
+                IntPtr text = Marshal.StringToHGlobalAnsi(message);
+                Module1.LOGtf((sbyte*)text);
+                Marshal.FreeHGlobal(text);
+            }
+            string[] lines = File.ReadAllLines(path);
+            Assert.Equal(2, lines.Length);
+            Assert.Matches("^[A-Z][a-z]{2} [A-Z][a-z]{2} [0-9]{2} [0-9:]{8} [0-9]{4}: second$", lines[1]);
+        }
+        finally
+        {
+            Module1.dwa = saved;
+            File.Delete(path);
+        }
     }
 }

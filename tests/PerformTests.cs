@@ -18,14 +18,6 @@ public unsafe class PerformTests : WindowTestBase
         UseMIDIFiles();
     }
 
-    public override void Dispose()
-    {
-        base.Dispose();
-        Array.Clear(Module1.localDownKeys, 0, 128);
-        Array.Clear(Module1.remoteDownKeys, 0, 128);
-        Array.Clear(Module1.pedalValues, 0, 128);
-    }
-
     void OpenWithDevices()
     {
         Open();
@@ -96,13 +88,13 @@ public unsafe class PerformTests : WindowTestBase
         int clicks = Module1.gLocalMIDIClickEventsKeyOn;
         try
         {
-            // What is sent is also logged while the outgoing log is on.
+            // What is sent is logged while the outgoing log is on.
             Module1.ImSending = true;
             Module1.enableMIDIOutputLog = true;
             Mouse("KeyboardPictureBox", "MouseDown", 24 + 898 * 23 / 52 + 5, 180);
             Assert.Equal(new[] { "90 3C 64" }, Output());
             Assert.Equal(100, Module1.localDownKeys[60]);
-            Assert.Equal(60, Module1.midiOutQueue->data1);
+            Assert.EndsWith("Note On  ch 1  3C 64", (string)Field<ListBox>("OutgoingLog").Items[0]);
             Assert.Equal(clicks + 1, Module1.gLocalMIDIClickEventsKeyOn);
             Mouse("KeyboardPictureBox", "MouseUp", 0, 0);
             Assert.Equal(new[] { "90 3C 64", "80 3C 00" }, Output());

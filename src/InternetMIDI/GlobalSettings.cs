@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using Microsoft.Win32;
 
@@ -11,6 +12,9 @@ namespace InternetMIDI
 	public class GlobalSettings
 	{
 		public const string RegistryKey = "Software\\InternetMIDI";
+
+		// The program's log file (Module1.dwa); empty, or starting with '-', for none.
+		public string gLogFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "InternetMIDI", "InternetMIDI.log");
 
 		public bool gMIDIThru;
 		// The thru channel, 0 to 15, or -1 to keep each event's own channel.

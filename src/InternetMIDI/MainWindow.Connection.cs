@@ -412,6 +412,7 @@ namespace InternetMIDI
 				return;
 			byte[] message = new byte[length];
 			Marshal.Copy((IntPtr)data, message, 0, length);
+			QueueForLog(IncomingMIDIDataCheck, ref incomingLogQueue, message, time);
 			if (type == 1 && length > 2 && message[2] > 0)
 				message[2] = ScaleVelocity(message[2], ScaleVelocitiesSlider.Value);
 			if ((type == 1 || type == 2) && length > 2)
@@ -432,8 +433,7 @@ namespace InternetMIDI
 			int lateness = (int)(now - playAt);
 			if (lateness > 0)
 			{
-				if (LateEventsCheck.Checked)
-					LateEventsLog.Items.Add(string.Format("{0} ms late: {1}", lateness, BitConverter.ToString(message).Replace('-', ' ')));
+				QueueForLog(LateEventsCheck, ref lateLogQueue, message, time);
 				int adjusted = AdjustedDelay(delay, lateness, globalSettings.gLateAdjust);
 				if (adjusted != delay)
 					Module1.LoadDelayControls((void*)nativeWindow, adjusted, true, true, true, true);
@@ -442,6 +442,7 @@ namespace InternetMIDI
 			int index = pendingEvents.FindIndex(p => (int)(p.playAt - playAt) > 0);
 			pendingEvents.Insert(index < 0 ? pendingEvents.Count : index, new PendingEvent { playAt = playAt, data = message });
 			SchedulePlayback();
+			ShowLogs();
 		}
 
 		internal static byte ScaleVelocity(byte velocity, int percent)

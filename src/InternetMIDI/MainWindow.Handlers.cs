@@ -16,13 +16,16 @@ namespace InternetMIDI
 		static uint localbasetime;
 		static uint remotebasetime;
 
-		private void IMThing1()
+		private unsafe void IMThing1()
 		{
 			sMainWindow = this;
 			Module1.CreateDownKeysMutex();
 			Module1.RegisterButtonPressedEventType();
 			Module1.RegisterButtonReleasedEventType();
 			globalSettings = GlobalSettings.Load();
+			if (globalSettings.gLogFile.Length > 0 && globalSettings.gLogFile[0] != '-')
+				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(globalSettings.gLogFile)));
+			Module1.dwa = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(globalSettings.gLogFile);
 		}
 
 		private void IMThing2()

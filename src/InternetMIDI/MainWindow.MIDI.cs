@@ -156,6 +156,7 @@ namespace InternetMIDI
 			midiEvent* evp = NewMIDIEvent(data, length, (byte)type, channel, time);
 			if (evp != null && Module1.NotifyMIDIInputEvent(evp))
 				SendQueuedMIDI();
+			ShowLogs();
 		}
 
 		/// <summary>

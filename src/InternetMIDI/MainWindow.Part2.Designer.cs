@@ -81,6 +81,22 @@ namespace InternetMIDI
 			this.RegisterIMMenuItem.Size = new System.Drawing.Size(296, 22);
 			this.RegisterIMMenuItem.Click += new System.EventHandler(this.RegisterIMMenuItem_Click);
 			// 
+			// Diagnostic handlers
+			// 
+			this.OutgoingMIDIDataCheck.CheckedChanged += new System.EventHandler(this.OutgoingMIDIDataCheck_CheckedChanged);
+			this.ClearIncomingButton.Click += new System.EventHandler(this.ClearLogButton_Click);
+			this.ClearOutgoingButton.Click += new System.EventHandler(this.ClearLogButton_Click);
+			this.ClearLateEventsButton.Click += new System.EventHandler(this.ClearLogButton_Click);
+			this.SaveIncomingButton.Click += new System.EventHandler(this.SaveLogButton_Click);
+			this.SaveOutgoingButton.Click += new System.EventHandler(this.SaveLogButton_Click);
+			this.SaveLateEventsButton.Click += new System.EventHandler(this.SaveLogButton_Click);
+			this.ResetButton.Click += new System.EventHandler(this.ResetButton_Click);
+			this.GMResetButton.Click += new System.EventHandler(this.ResetButton_Click);
+			this.GM2ResetButton.Click += new System.EventHandler(this.ResetButton_Click);
+			this.GSResetButton.Click += new System.EventHandler(this.ResetButton_Click);
+			this.XGResetButton.Click += new System.EventHandler(this.ResetButton_Click);
+			this.AllNotesOffButton.Click += new System.EventHandler(this.ResetButton_Click);
+			// 
 			// Internet Setup handlers
 			// 
 			this.StartStopConnectionButton.Click += new System.EventHandler(this.StartStopConnectionButton_Click);
