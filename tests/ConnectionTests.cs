@@ -190,4 +190,17 @@ public class ConnectionTests : WindowTestBase
         Assert.Equal("330 ms", Field<Label>("DelayText").Text);
         Assert.Equal(windowPort.ToString(), Field<Label>("LocalPort").Text);
     }
+
+    [Fact]
+    public void TestScaleGoesToThePeerAndAlsoHereWhenAsked()
+    {
+        Connect();
+        Field<CheckBox>("alsoPlayLocallyCheckBox").Checked = true;
+        Field<Button>("sendTestScaleButton").PerformClick();
+        string[] notes = Enumerable.Range(0, 16).Select(i => Receive()).ToArray();
+        Assert.Matches("^IMMIDI [0-9]+ 903C64$", notes[0]);
+        Assert.Matches("^IMMIDI [0-9]+ 804800$", notes[15]);
+        WaitFor(() => File.Exists(output) && File.ReadAllLines(output).Length == 16);
+        Assert.Equal("90 3C 64", File.ReadAllLines(output)[0]);
+    }
 }
