@@ -56,6 +56,8 @@ public abstract class WindowTestBase : IDisposable
             CloseDialogsDuring(() => Module1.Disconnect(MainWindow.DisconnectByUser));
         if (window != null)
             window.Dispose();
+        // Keys a test left down would show in the next test's keyboard.
+        Array.Clear(Module1.localDownKeys, 0, Module1.localDownKeys.Length);
         Registry.CurrentUser.DeleteSubKeyTree(GlobalSettings.RegistryKey, false);
         if (savedSettings.Count > 0)
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(GlobalSettings.RegistryKey))

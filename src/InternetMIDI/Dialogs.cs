@@ -141,6 +141,96 @@ namespace InternetMIDI
 	/// </summary>
 	public class AVControlsDialog : Form
 	{
+		private Label cameraLabel;
+		private ComboBox cameraComboBox;
+		private Label micLabel;
+		private RadioButton manualMuteRadio;
+		private RadioButton autoMuteRadio;
+		private Label autoMuteDelayLabel;
+		private NumericUpDown autoMuteDelayUpDown;
+		private Button OKButton;
+		private Button CancelDialogButton;
+
+		public AVControlsDialog(string[] cameras, int cameraIndex, bool autoMute, int autoMuteDelay)
+		{
+			this.cameraLabel = new Label();
+			this.cameraComboBox = new ComboBox();
+			this.micLabel = new Label();
+			this.manualMuteRadio = new RadioButton();
+			this.autoMuteRadio = new RadioButton();
+			this.autoMuteDelayLabel = new Label();
+			this.autoMuteDelayUpDown = new NumericUpDown();
+			this.OKButton = new Button();
+			this.CancelDialogButton = new Button();
+			this.SuspendLayout();
+			this.cameraLabel.Location = new System.Drawing.Point(12, 15);
+			this.cameraLabel.Size = new System.Drawing.Size(80, 20);
+			this.cameraLabel.Text = "Camera:";
+			this.cameraComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cameraComboBox.Location = new System.Drawing.Point(100, 12);
+			this.cameraComboBox.Name = "cameraComboBox";
+			this.cameraComboBox.Size = new System.Drawing.Size(230, 21);
+			this.cameraComboBox.Items.AddRange(cameras);
+			this.cameraComboBox.SelectedIndex = cameraIndex;
+			this.micLabel.Location = new System.Drawing.Point(12, 50);
+			this.micLabel.Size = new System.Drawing.Size(80, 20);
+			this.micLabel.Text = "Microphone:";
+			this.manualMuteRadio.Location = new System.Drawing.Point(100, 48);
+			this.manualMuteRadio.Name = "manualMuteRadio";
+			this.manualMuteRadio.Size = new System.Drawing.Size(260, 20);
+			this.manualMuteRadio.Text = "Mute only when I click the microphone";
+			this.manualMuteRadio.Checked = !autoMute;
+			this.autoMuteRadio.Location = new System.Drawing.Point(100, 72);
+			this.autoMuteRadio.Name = "autoMuteRadio";
+			this.autoMuteRadio.Size = new System.Drawing.Size(260, 20);
+			this.autoMuteRadio.Text = "Mute automatically while I play";
+			this.autoMuteRadio.Checked = autoMute;
+			this.autoMuteDelayLabel.Location = new System.Drawing.Point(118, 100);
+			this.autoMuteDelayLabel.Size = new System.Drawing.Size(150, 20);
+			this.autoMuteDelayLabel.Text = "after (seconds):";
+			this.autoMuteDelayUpDown.Location = new System.Drawing.Point(270, 98);
+			this.autoMuteDelayUpDown.Name = "autoMuteDelayUpDown";
+			this.autoMuteDelayUpDown.Size = new System.Drawing.Size(60, 20);
+			this.autoMuteDelayUpDown.Minimum = 1;
+			this.autoMuteDelayUpDown.Maximum = 60;
+			this.autoMuteDelayUpDown.Value = Math.Max(1, Math.Min(60, autoMuteDelay));
+			this.OKButton.DialogResult = DialogResult.OK;
+			this.OKButton.Location = new System.Drawing.Point(174, 135);
+			this.OKButton.Name = "OKButton";
+			this.OKButton.Size = new System.Drawing.Size(75, 23);
+			this.OKButton.Text = "OK";
+			this.CancelDialogButton.DialogResult = DialogResult.Cancel;
+			this.CancelDialogButton.Location = new System.Drawing.Point(255, 135);
+			this.CancelDialogButton.Name = "CancelDialogButton";
+			this.CancelDialogButton.Size = new System.Drawing.Size(75, 23);
+			this.CancelDialogButton.Text = "Cancel";
+			this.Controls.AddRange(new Control[] { cameraLabel, cameraComboBox, micLabel, manualMuteRadio, autoMuteRadio,
+				autoMuteDelayLabel, autoMuteDelayUpDown, OKButton, CancelDialogButton });
+			this.AcceptButton = this.OKButton;
+			this.CancelButton = this.CancelDialogButton;
+			this.ClientSize = new System.Drawing.Size(345, 170);
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.StartPosition = FormStartPosition.CenterParent;
+			this.Text = "A/V Controls";
+			this.ResumeLayout(false);
+		}
+
+		public int CameraIndex
+		{
+			get { return cameraComboBox.SelectedIndex; }
+		}
+
+		public bool AutoMute
+		{
+			get { return autoMuteRadio.Checked; }
+		}
+
+		public int AutoMuteDelay
+		{
+			get { return (int)autoMuteDelayUpDown.Value; }
+		}
 	}
 
 	/// <summary>

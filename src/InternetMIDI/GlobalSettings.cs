@@ -56,6 +56,11 @@ namespace InternetMIDI
 		public int gHighestKey = 108;
 		public int gPedalReactValue = 1;
 		public bool gShowMeters = true;
+		// The A/V controls: the camera chosen, by name, and whether playing mutes the open
+		// microphone after gAutoMuteDelay seconds.
+		public string gCamera = "";
+		public bool gAutoMuteMic;
+		public int gAutoMuteDelay = 3;
 
 		/// <summary>
 		/// The saved settings; a field with no saved value keeps its default.

@@ -222,6 +222,7 @@ namespace InternetMIDI
 			onlineStatusLightTimer.Stop();
 			onlineStatusLight.Image = connectionStatusActiveImage;
 			StartStopConnectionButton.Text = "Disconnect";
+			connectingName = peerName;
 			dataReceivedFromLabel.Text = peerName + " (" + Module1.NumberToIP(peerIPAddress) + ":" + peerPort + ")";
 			localbasetime = timeGetTime();
 			sessionStart = localbasetime;

@@ -72,21 +72,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void autoMuteMicTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void aVControlsDialogMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void aVControlsOnMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void baritoneClefToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -102,26 +87,6 @@ namespace InternetMIDI
 			// Nothing to refresh without a connection.
 			if (!Module1.IsIMConnected())
 				return;
-			throw new NotImplementedException();
-		}
-
-		private void cameraPictureBox_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void cameraPictureBox_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void cameraPictureBox_MouseLeave(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void cameraPictureBox_MouseUp(object sender, MouseEventArgs e)
-		{
 			throw new NotImplementedException();
 		}
 
@@ -190,36 +155,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void internetInLightPictureBox_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void internetInLightPictureBox_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void internetInLightPictureBox_MouseLeave(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void internetOutLightPictureBox_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void internetOutLightPictureBox_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void internetOutLightPictureBox_MouseLeave(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void intervalsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -256,26 +191,6 @@ namespace InternetMIDI
 		}
 
 		private void mezzoSopranoClefToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void micPictureBox_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void micPictureBox_MouseDown(object sender, MouseEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void micPictureBox_MouseLeave(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void micPictureBox_MouseUp(object sender, MouseEventArgs e)
 		{
 			throw new NotImplementedException();
 		}

@@ -140,6 +140,8 @@ namespace InternetMIDI
 					return;
 				LightChannel(channel);
 			}
+			if (type == 1 && length >= 3 && data[2] > 0)
+				AutoMuteMicWhilePlaying();
 			// A test sequence is played here only when Also Play Locally says so.
 			if (forTestSeq ? alsoPlayLocallyCheckBox.Checked : GetGMIDIThru() && !Module1.MIDIthruFilter(type))
 				SendThru(data, length, channel);

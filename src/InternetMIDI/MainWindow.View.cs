@@ -103,6 +103,7 @@ namespace InternetMIDI
 		{
 			RestoreMIDISettings();
 			RestoreConnectionSettings();
+			RestoreAVControls();
 			InitializeKeyboardDisplay();
 			ShowView((Mode)globalSettings.gMode);
 			SetBackgroundColor(globalSettings.gBackgroundColor);
