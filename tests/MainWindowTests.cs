@@ -62,6 +62,7 @@ public abstract class WindowTestBase : IDisposable
                 foreach (KeyValuePair<string, object> value in savedSettings)
                     key.SetValue(value.Key, value.Value);
         Directory.Delete(tempFolder, true);
+        // Keys and pedals a test left down would show in the next test's keyboard.
         Array.Clear(Module1.localDownKeys, 0, 128);
         Array.Clear(Module1.remoteDownKeys, 0, 128);
         Array.Clear(Module1.pedalValues, 0, 128);
