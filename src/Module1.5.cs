@@ -839,6 +839,7 @@ internal unsafe partial class Module1
 
 	internal static void DisplayAutoConnectDialog()
 	{
+		InternetMIDI.MainWindow.sMainWindow.DisplayAutoConnectDialog();
 	}
 
 	internal static void Disconnect(uint disconnectType)

@@ -29,6 +29,8 @@ public abstract class WindowTestBase : IDisposable
         // The window loads its images from Graphics/ beside the program.
         Environment.CurrentDirectory = Path.GetDirectoryName(new Uri(typeof(WindowTestBase).Assembly.CodeBase).LocalPath);
         Directory.CreateDirectory(tempFolder);
+        // Keys an earlier test left down stay down in the shared state.
+        Array.Clear(Module1.localDownKeys, 0, Module1.localDownKeys.Length);
         using (RegistryKey key = Registry.CurrentUser.OpenSubKey(GlobalSettings.RegistryKey))
             if (key != null)
                 foreach (string name in key.GetValueNames())

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace InternetMIDI
@@ -144,9 +145,97 @@ namespace InternetMIDI
 	}
 
 	/// <summary>
-	/// Asks whether to accept a connection that the peer started.
+	/// Shows that the program reconnects to the last peer at start; Cancel stops it.
 	/// </summary>
 	public class AutoConnectDialog : Form
 	{
+		public AutoConnectDialog(string peer, EventHandler cancel)
+		{
+			Label peerLabel = new Label { Location = new Point(12, 20), Size = new Size(336, 30), Text = "Connecting to " + peer + "..." };
+			Button cancelConnectButton = new Button { Location = new Point(142, 60), Size = new Size(75, 23), Text = "Cancel" };
+			cancelConnectButton.Click += cancel;
+			Controls.Add(peerLabel);
+			Controls.Add(cancelConnectButton);
+			AcceptButton = CancelButton = cancelConnectButton;
+			ClientSize = new Size(360, 100);
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			StartPosition = FormStartPosition.CenterParent;
+			Text = "Auto-Connect";
+		}
+	}
+
+	/// <summary>
+	/// A buddy account's fields, those the main window keeps; or, with one text only, a buddy's
+	/// name or an e-mail address.
+	/// </summary>
+	public class AccountDialog : Form
+	{
+		private TextBox nameBox = new TextBox();
+		private TextBox passwordBox = new TextBox { UseSystemPasswordChar = true };
+		private CheckBox showPasswordCheck = new CheckBox { Text = "Show password" };
+		private TextBox firstNameBox = new TextBox();
+		private TextBox lastNameBox = new TextBox();
+		private TextBox emailBox = new TextBox();
+		private ComboBox displayPopup = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Items = { "John Smith", "John_Smith" }, SelectedIndex = 1 };
+		private ComboBox privacyPopup = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Items = { "Available", "Unavailable", "Invisible" }, SelectedIndex = 0 };
+		private CheckBox ipAvailableCheck = new CheckBox { Text = "My IP address is available to all" };
+		private int rows;
+
+		public AccountDialog(string title)
+		{
+			AddRow("Buddy name:", nameBox);
+			AddRow("Password:", passwordBox);
+			AddRow("", showPasswordCheck);
+			AddRow("First name:", firstNameBox);
+			AddRow("Last name:", lastNameBox);
+			AddRow("E-mail:", emailBox);
+			AddRow("Display as:", displayPopup);
+			AddRow("Status:", privacyPopup);
+			AddRow("", ipAvailableCheck);
+			showPasswordCheck.CheckedChanged += (s, e) => passwordBox.UseSystemPasswordChar = !showPasswordCheck.Checked;
+			AddButtons(title);
+		}
+
+		public AccountDialog(string title, string label, string text)
+		{
+			AddRow(label, nameBox);
+			nameBox.Text = text;
+			AddButtons(title);
+		}
+
+		private void AddRow(string label, Control control)
+		{
+			Controls.Add(new Label { Location = new Point(12, 15 + 30 * rows), Size = new Size(100, 20), Text = label, TextAlign = ContentAlignment.MiddleRight });
+			control.Location = new Point(120, 15 + 30 * rows++);
+			control.Size = new Size(240, 20);
+			Controls.Add(control);
+		}
+
+		private void AddButtons(string title)
+		{
+			Button okButton = new Button { DialogResult = DialogResult.OK, Location = new Point(200, 20 + 30 * rows), Size = new Size(75, 23), Text = "OK" };
+			Button cancelButton = new Button { DialogResult = DialogResult.Cancel, Location = new Point(285, 20 + 30 * rows), Size = new Size(75, 23), Text = "Cancel" };
+			Controls.Add(okButton);
+			Controls.Add(cancelButton);
+			AcceptButton = okButton;
+			CancelButton = cancelButton;
+			ClientSize = new Size(380, 55 + 30 * rows);
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			MaximizeBox = MinimizeBox = false;
+			StartPosition = FormStartPosition.CenterParent;
+			Text = title;
+		}
+
+		public string Value { get { return nameBox.Text; } }
+		public string BuddyName { get { return nameBox.Text; } set { nameBox.Text = value; } }
+		public string Password { get { return passwordBox.Text; } set { passwordBox.Text = value; } }
+		public bool ShowPassword { get { return showPasswordCheck.Checked; } set { showPasswordCheck.Checked = value; } }
+		public string FirstName { get { return firstNameBox.Text; } set { firstNameBox.Text = value; } }
+		public string LastName { get { return lastNameBox.Text; } set { lastNameBox.Text = value; } }
+		public string Email { get { return emailBox.Text; } set { emailBox.Text = value; } }
+		// "John Smith" rather than "John_Smith".
+		public bool DisplayFirstNameLastName { get { return displayPopup.SelectedIndex == 0; } set { displayPopup.SelectedIndex = value ? 0 : 1; } }
+		public StatusPrivacyValues StatusPrivacy { get { return (StatusPrivacyValues)privacyPopup.SelectedIndex; } set { privacyPopup.SelectedIndex = (int)value; } }
+		public bool IPAvailableToAll { get { return ipAvailableCheck.Checked; } set { ipAvailableCheck.Checked = value; } }
 	}
 }

@@ -56,6 +56,21 @@ namespace InternetMIDI
 		public int gHighestKey = 108;
 		public int gPedalReactValue = 1;
 		public bool gShowMeters = true;
+		// The buddy service: the server's address:port (INTERNETMIDI_BUDDY_SERVER overrides it;
+		// empty for none), the buddy name, the password (kept only when remembered) and the status
+		// chosen (StatusPrivacyValues).
+		public string gBuddyServer = "";
+		public string gBuddyName = "";
+		public string gPassword = "";
+		public bool gRememberPassword;
+		public int gStatusPrivacy;
+		// The last peer, which the program reconnects to at start when gAutoConnect is set: by
+		// address and port, or by buddy name.
+		public bool gAutoConnect;
+		public bool gAutoConnectViaIP = true;
+		public string gAutoConnectIP = "";
+		public int gAutoConnectPort = 1445;
+		public string gAutoConnectName = "";
 
 		/// <summary>
 		/// The saved settings; a field with no saved value keeps its default.

@@ -129,6 +129,11 @@ namespace InternetMIDI
 
 		private unsafe void HandleMessage(byte[] message, IPEndPoint from)
 		{
+			if (from.Equals(buddyServer))
+			{
+				HandleServerReply(message);
+				return;
+			}
 			openRouterEvent ev;
 			int kind;
 			fixed (byte* bytes = message)
@@ -234,6 +239,7 @@ namespace InternetMIDI
 			demoTimeUp = false;
 			demoTimer.Stop();
 			demoTimer.Start();
+			BuddyConnectionChanged();
 		}
 
 		/// <summary>
@@ -248,6 +254,7 @@ namespace InternetMIDI
 			Module1.RedrawKeyboard();
 			onlineStatusLight.Image = connectionStatusNoneImage;
 			StartStopConnectionButton.Text = "Connect";
+			BuddyConnectionChanged();
 			switch (disconnectType)
 			{
 				case DisconnectRefused:
@@ -272,6 +279,11 @@ namespace InternetMIDI
 				if (Module1.gConnectionState == Module1.ConnectionConnected)
 					SendMessage(Module1.MessageBye, 0, null);
 				Module1.Disconnect(DisconnectByUser);
+				return;
+			}
+			if (BuddyListTabControl.SelectedTab == tabPage1)
+			{
+				ConnectToSelectedBuddy();
 				return;
 			}
 			string entry = IPAddressesListBox.SelectedIndex >= 0 ? (string)IPAddressesListBox.SelectedItem : null;
@@ -338,6 +350,8 @@ namespace InternetMIDI
 		{
 			LocalIP.Text = Module1.NumberToIP((uint)Module1.myLocalIPAddress).ToString();
 			LocalPort.Text = Module1.gListeningPort.ToString();
+			PublicIP.Text = Module1.NumberToIP((uint)Module1.myPublicIPAddress).ToString();
+			PublicPort.Text = Module1.myPublicPort.ToString();
 			PortNumberTextBox.Text = Module1.gListeningPort.ToString();
 		}
 

@@ -27,16 +27,12 @@ namespace InternetMIDI
 		private void IMThing2()
 		{
 			monitorDevicesStop.Set();
+			SignOut();
 			Module1.CloseListeningSocket();
 			Module1.CloseMIDIInput();
 			Module1.CloseMIDIOutput();
 			globalSettings.Save();
 		}
-		private void BuddyButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private unsafe void InitializeRecordPlaybackController()
 		{
 			m_midiFile = (MIDIFile*)Module1.calloc(1u, (uint)sizeof(MIDIFile));
@@ -45,23 +41,6 @@ namespace InternetMIDI
 			Module1.CreateWindowHandle((aqk*)((byte*)m_localMidiEventDispatcher + 4), this);
 			m_recordPlaybackController = (RecordPlaybackController*)Module1.calloc(1u, (uint)sizeof(RecordPlaybackController));
 		}
-		private void PublicIPAddressAndPortReplyS(uint ipAddress, int port)
-		{
-			throw new NotImplementedException();
-		}
-		private static void publicIPAddressAndPortReply(uint ipAddress, int port)
-		{
-			throw new NotImplementedException();
-		}
-		private unsafe void UpdateBuddyListStatusReplyS(sbyte* reply)
-		{
-			throw new NotImplementedException();
-		}
-		private static unsafe void updateBuddyListStatusReply(sbyte* reply)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void alternativeEnharmonicDisplayToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -94,14 +73,6 @@ namespace InternetMIDI
 
 		private void bassClefToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
-		}
-
-		private void buddyListUpdateTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			// Nothing to refresh without a connection.
-			if (!Module1.IsIMConnected())
-				return;
 			throw new NotImplementedException();
 		}
 
@@ -145,27 +116,12 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void createNewAccountMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void delayedActionTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void deleteLastNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
 
 		private void displayOptionsToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void editExistingAccountMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -181,11 +137,6 @@ namespace InternetMIDI
 		}
 
 		private void handPositionsToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void idleDelayTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -280,16 +231,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void openRouterReplyTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void portUpdateTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void quitMenuItem_Click(object sender, EventArgs e)
 		{
 			Close();
@@ -297,7 +238,7 @@ namespace InternetMIDI
 
 		private void recoverMelreLioBuddyPasswordToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			RecoverPassword();
 		}
 
 		private void scalesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -307,7 +248,7 @@ namespace InternetMIDI
 
 		private void sendLogFileToMelreLioToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			SendLogFile();
 		}
 
 		private void showAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
@@ -372,14 +313,6 @@ namespace InternetMIDI
 
 		private void trebleClefToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
-		}
-
-		private void udpServerPingTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			// Nothing to refresh without a connection.
-			if (!Module1.IsIMConnected())
-				return;
 			throw new NotImplementedException();
 		}
 

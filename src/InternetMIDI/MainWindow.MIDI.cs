@@ -115,6 +115,8 @@ namespace InternetMIDI
 		{
 			try
 			{
+				if (!fromRemote)
+					Played();
 				HandleLocalMIDI((byte*)theMidiInputEvent, theRealTime, midiDataLength, forTestSeq, animateKeysAndPedals);
 			}
 			finally

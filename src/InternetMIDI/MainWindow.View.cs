@@ -103,6 +103,7 @@ namespace InternetMIDI
 		{
 			RestoreMIDISettings();
 			RestoreConnectionSettings();
+			RestoreBuddySettings();
 			InitializeKeyboardDisplay();
 			ShowView((Mode)globalSettings.gMode);
 			SetBackgroundColor(globalSettings.gBackgroundColor);

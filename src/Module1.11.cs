@@ -1,0 +1,60 @@
+using System;
+using System.Text;
+
+/// <summary>
+/// The buddy service's requests and replies: one datagram each between the listening socket and
+/// the server, ASCII words split by single spaces, the first naming the request or reply and
+/// each text field escaped with escape (so an empty field is an empty word).
+/// </summary>
+internal unsafe partial class Module1
+{
+    /// <summary>
+    /// The request's datagram: its word, then each field escaped.
+    /// </summary>
+    internal static byte[] EncodeRequest(string word, params string[] fields)
+    {
+        StringBuilder text = new StringBuilder(word);
+        foreach (string field in fields)
+        {
+            byte[] plain = Encoding.ASCII.GetBytes(field + "\0");
+            sbyte* escaped = stackalloc sbyte[3 * plain.Length + 1];
+            fixed (byte* p = plain)
+            {
+                escape(escaped, (sbyte*)p);
+            }
+            text.Append(' ').Append(new string(escaped));
+        }
+        return Encoding.ASCII.GetBytes(text.ToString());
+    }
+
+    /// <summary>
+    /// A reply's word and its fields, unescaped.
+    /// </summary>
+    internal static string[] ParseReply(string reply)
+    {
+        string[] words = reply.Split(' ');
+        for (int i = 1; i < words.Length; i++)
+        {
+            byte[] escaped = Encoding.ASCII.GetBytes(words[i] + "\0");
+            fixed (byte* e = escaped)
+            {
+                sbyte* plain = stackalloc sbyte[unescapedsize((sbyte*)e, 0) + 1];
+                unescape(plain, (sbyte*)e, 0);
+                words[i] = new string(plain);
+            }
+        }
+        return words;
+    }
+
+    /// <summary>
+    /// Closes a handle that OpenLogFile gave.
+    /// </summary>
+    internal static void CloseLogFile(short handle)
+    {
+        lock (openFiles)
+        {
+            openFiles[handle].Close();
+            openFiles.Remove(handle);
+        }
+    }
+}
