@@ -129,6 +129,11 @@ namespace InternetMIDI
 
 		private unsafe void HandleMessage(byte[] message, IPEndPoint from)
 		{
+			if (from.Equals(buddyServer))
+			{
+				HandleServerReply(message);
+				return;
+			}
 			openRouterEvent ev;
 			int kind;
 			fixed (byte* bytes = message)
@@ -235,6 +240,7 @@ namespace InternetMIDI
 			demoTimeUp = false;
 			demoTimer.Stop();
 			demoTimer.Start();
+			BuddyConnectionChanged();
 		}
 
 		/// <summary>
@@ -249,6 +255,7 @@ namespace InternetMIDI
 			Module1.RedrawKeyboard();
 			onlineStatusLight.Image = connectionStatusNoneImage;
 			StartStopConnectionButton.Text = "Connect";
+			BuddyConnectionChanged();
 			switch (disconnectType)
 			{
 				case DisconnectRefused:
@@ -273,6 +280,11 @@ namespace InternetMIDI
 				if (Module1.gConnectionState == Module1.ConnectionConnected)
 					SendMessage(Module1.MessageBye, 0, null);
 				Module1.Disconnect(DisconnectByUser);
+				return;
+			}
+			if (BuddyListTabControl.SelectedTab == tabPage1)
+			{
+				ConnectToSelectedBuddy();
 				return;
 			}
 			string entry = IPAddressesListBox.SelectedIndex >= 0 ? (string)IPAddressesListBox.SelectedItem : null;
@@ -339,6 +351,8 @@ namespace InternetMIDI
 		{
 			LocalIP.Text = Module1.NumberToIP((uint)Module1.myLocalIPAddress).ToString();
 			LocalPort.Text = Module1.gListeningPort.ToString();
+			PublicIP.Text = Module1.NumberToIP((uint)Module1.myPublicIPAddress).ToString();
+			PublicPort.Text = Module1.myPublicPort.ToString();
 			PortNumberTextBox.Text = Module1.gListeningPort.ToString();
 		}
 

@@ -31,36 +31,12 @@ namespace InternetMIDI
 		private void IMThing2()
 		{
 			monitorDevicesStop.Set();
+			SignOut();
 			Module1.CloseListeningSocket();
 			Module1.CloseMIDIInput();
 			Module1.CloseMIDIOutput();
 			ReleaseRecordPlaybackController();
 			globalSettings.Save();
-		}
-
-		private void BuddyButton_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void PublicIPAddressAndPortReplyS(uint ipAddress, int port)
-		{
-			throw new NotImplementedException();
-		}
-
-		private static void publicIPAddressAndPortReply(uint ipAddress, int port)
-		{
-			throw new NotImplementedException();
-		}
-
-		private unsafe void UpdateBuddyListStatusReplyS(sbyte* reply)
-		{
-			throw new NotImplementedException();
-		}
-
-		private static unsafe void updateBuddyListStatusReply(sbyte* reply)
-		{
-			throw new NotImplementedException();
 		}
 
 		private void alternativeEnharmonicDisplayToolStripMenuItem_Click(object sender, EventArgs e)
@@ -80,14 +56,6 @@ namespace InternetMIDI
 
 		private void bassClefToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
-		}
-
-		private void buddyListUpdateTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			// Nothing to refresh without a connection.
-			if (!Module1.IsIMConnected())
-				return;
 			throw new NotImplementedException();
 		}
 
@@ -111,27 +79,12 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void createNewAccountMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void delayedActionTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void deleteLastNoteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
 
 		private void displayOptionsToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void editExistingAccountMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -147,11 +100,6 @@ namespace InternetMIDI
 		}
 
 		private void handPositionsToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void idleDelayTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -196,16 +144,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void openRouterReplyTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void portUpdateTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void quitMenuItem_Click(object sender, EventArgs e)
 		{
 			Close();
@@ -213,7 +151,7 @@ namespace InternetMIDI
 
 		private void recoverMelreLioBuddyPasswordToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			RecoverPassword();
 		}
 
 		private void scalesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -223,7 +161,7 @@ namespace InternetMIDI
 
 		private void sendLogFileToMelreLioToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
+			SendLogFile();
 		}
 
 		private void showAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
@@ -288,14 +226,6 @@ namespace InternetMIDI
 
 		private void trebleClefToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			throw new NotImplementedException();
-		}
-
-		private void udpServerPingTimerEventHandler(object source, ElapsedEventArgs e)
-		{
-			// Nothing to refresh without a connection.
-			if (!Module1.IsIMConnected())
-				return;
 			throw new NotImplementedException();
 		}
 

@@ -104,6 +104,7 @@ namespace InternetMIDI
 			RestoreMIDISettings();
 			RestoreConnectionSettings();
 			RestoreAVControls();
+			RestoreBuddySettings();
 			InitializeKeyboardDisplay();
 			ShowView((Mode)globalSettings.gMode);
 			SetBackgroundColor(globalSettings.gBackgroundColor);
