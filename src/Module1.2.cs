@@ -321,6 +321,7 @@ internal partial class Module1
 
     internal static void RedrawStaff()
     {
+        InternetMIDI.MainWindow.RedrawStaff();
     }
 
     /// <summary>

@@ -414,6 +414,7 @@ internal unsafe partial class Module1
 	internal static void RedrawKeyboard()
 	{
 		InternetMIDI.MainWindow.RedrawKeyboard();
+		RedrawStaff();
 	}
 
 	internal static void ClearLogQueue(midiEvent** queuerootptr)

@@ -327,12 +327,14 @@ internal unsafe partial class Module1
         {
             UnlockDownKeys();
         }
+        Module3.UpdateShownNotes();
         RedrawKeyboard();
     }
 
     internal static void HandlePedalDownUp(int controller, int value)
     {
         pedalValues[controller & 127] = value;
+        Module3.UpdateShownNotes();
         RedrawKeyboard();
     }
 }

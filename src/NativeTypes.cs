@@ -191,7 +191,7 @@ internal struct BeatMap
 }
 
 /// <summary>
-/// A note on the staff: the staff (0 the upper, 1 the lower) and the position on it.
+/// A note on the staff: the staff (0 the lower, 1 the upper, of the grand staff) and the position on it.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
 internal struct staffnote

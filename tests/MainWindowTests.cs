@@ -56,6 +56,9 @@ public abstract class WindowTestBase : IDisposable
             CloseDialogsDuring(() => Module1.Disconnect(MainWindow.DisconnectByUser));
         if (window != null)
             window.Dispose();
+        // No key stays held for the next test.
+        Array.Clear(Module1.localDownKeys, 0, 128);
+        Array.Clear(Module1.remoteDownKeys, 0, 128);
         Registry.CurrentUser.DeleteSubKeyTree(GlobalSettings.RegistryKey, false);
         if (savedSettings.Count > 0)
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(GlobalSettings.RegistryKey))

@@ -327,7 +327,6 @@ namespace InternetMIDI {
             this.tenorClefToolStripMenuItem,
             this.baritoneClefToolStripMenuItem});
             this.staffDisplayToolStripMenuItem.Name = "staffDisplayToolStripMenuItem";
-            this.staffDisplayToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.D1)));
             this.staffDisplayToolStripMenuItem.Size = new System.Drawing.Size(303, 22);
             this.staffDisplayToolStripMenuItem.Text = "S&taff Display";
             // 

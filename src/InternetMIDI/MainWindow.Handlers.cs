@@ -62,16 +62,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void alternativeEnharmonicDisplayToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void altoClefToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void autoMuteMicTimerEventHandler(object source, ElapsedEventArgs e)
 		{
 			throw new NotImplementedException();
@@ -83,16 +73,6 @@ namespace InternetMIDI
 		}
 
 		private void aVControlsOnMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void baritoneClefToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void bassClefToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -125,26 +105,6 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void chordsToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void cMajorAMinorBlackNotesFlatsWhiteNotesNaturalsToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void cMajorAMinorBlackNotesSharpsWhiteNotesNaturalsToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void cMajorAMinorDisplayNotesAccordingToKeySignatureToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void createNewAccountMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
@@ -155,32 +115,7 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void deleteLastNoteToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void displayOptionsToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void editExistingAccountMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void freezeDisplayWithPedalToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void grandStaffToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void handPositionsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -220,44 +155,9 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void intervalsToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void jazzChordAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void keyboardDisplayActiveToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void keySignatureDownToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void keySignatureUpToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void MainWindow_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			ExitTheProgram();
-		}
-
-		private void majorToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void mezzoSopranoClefToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
 		}
 
 		private void micPictureBox_Click(object sender, EventArgs e)
@@ -300,77 +200,7 @@ namespace InternetMIDI
 			throw new NotImplementedException();
 		}
 
-		private void scalesToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
 		private void sendLogFileToMelreLioToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void showAnalysisToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void showKeySignatureToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void showMajorMinorModalityToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void singleNotesToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void sopranoClefToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void sortScalesChromaticallyToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void sostenutoMIDIController66ToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void staffAboveKeyboardToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void staffDisplayActiveToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void StaffPanel_Paint(object sender, PaintEventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void sustainMIDIController64ToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void tenorClefToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void trebleClefToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			throw new NotImplementedException();
 		}
@@ -380,16 +210,6 @@ namespace InternetMIDI
 			// Nothing to refresh without a connection.
 			if (!Module1.IsIMConnected())
 				return;
-			throw new NotImplementedException();
-		}
-
-		private void unaCordaMIDIController67ToolStripMenuItem_Click(object sender, EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
-
-		private void useBassNoteToDetermineChordSpellingToolStripMenuItem_Click(object sender, EventArgs e)
-		{
 			throw new NotImplementedException();
 		}
 

@@ -142,6 +142,20 @@ namespace InternetMIDI
 			Graphics g = e.Graphics;
 			bool meters = globalSettings.gShowMeters;
 			g.DrawImage(meters ? KeyboardImage : KeyboardNoMetersImage, KeyboardPictureBox.ClientRectangle);
+			DrawKeys(g, KeysArea());
+			if (!meters)
+				return;
+			int height = KeyboardPictureBox.Height - 20;
+			DrawMeter(g, new Rectangle(6, 10, MeterWidth - 12, height), Module1.lastLocalVelocity);
+			DrawMeter(g, new Rectangle(KeyboardPictureBox.Width - MeterWidth + 6, 10, MeterWidth - 12, height), Module1.lastRemoteVelocity);
+		}
+
+		/// <summary>
+		/// Draws the keys shown in area, each in its colour while it is held; the CM view draws
+		/// its keyboard with it too.
+		/// </summary>
+		internal void DrawKeys(Graphics g, Rectangle area)
+		{
 			byte[] local = new byte[128];
 			byte[] remote = new byte[128];
 			Module1.LockDownKeys();
@@ -156,7 +170,6 @@ namespace InternetMIDI
 			}
 			int low = globalSettings.gLowestKey;
 			int high = globalSettings.gHighestKey;
-			Rectangle area = KeysArea();
 			// The white keys first, so that the black keys lie on them.
 			for (int pass = 0; pass < 2; pass++)
 				for (int note = low; note <= high; note++)
@@ -170,11 +183,6 @@ namespace InternetMIDI
 						g.FillRectangle(brush, key);
 					g.DrawRectangle(Pens.Black, key);
 				}
-			if (!meters)
-				return;
-			int height = KeyboardPictureBox.Height - 20;
-			DrawMeter(g, new Rectangle(6, 10, MeterWidth - 12, height), Module1.lastLocalVelocity);
-			DrawMeter(g, new Rectangle(KeyboardPictureBox.Width - MeterWidth + 6, 10, MeterWidth - 12, height), Module1.lastRemoteVelocity);
 		}
 
 		private void DrawMeter(Graphics g, Rectangle meter, int velocity)

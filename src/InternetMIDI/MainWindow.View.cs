@@ -105,6 +105,7 @@ namespace InternetMIDI
 			RestoreConnectionSettings();
 			InitializeKeyboardDisplay();
 			ShowView((Mode)globalSettings.gMode);
+			ShowCMChecks();
 			SetBackgroundColor(globalSettings.gBackgroundColor);
 		}
 
@@ -140,10 +141,13 @@ namespace InternetMIDI
 				exitFullScreenToolStripMenuItem_Click(sender, e);
 				e.Handled = true;
 			}
+			else if (RunCMShortcut(e, cmKeyDownCommands))
+				e.SuppressKeyPress = true;
 		}
 
 		private void MainWindow_KeyUp(object sender, KeyEventArgs e)
 		{
+			RunCMShortcut(e, cmKeyUpCommands);
 		}
 
 		private void fullScreenToolStripMenuItem_Click(object sender, EventArgs e)
