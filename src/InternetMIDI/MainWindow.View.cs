@@ -107,6 +107,7 @@ namespace InternetMIDI
 			RestoreBuddySettings();
 			InitializeKeyboardDisplay();
 			ShowView((Mode)globalSettings.gMode);
+			ShowCMChecks();
 			SetBackgroundColor(globalSettings.gBackgroundColor);
 		}
 
@@ -142,10 +143,13 @@ namespace InternetMIDI
 				exitFullScreenToolStripMenuItem_Click(sender, e);
 				e.Handled = true;
 			}
+			else if (RunCMShortcut(e, cmKeyDownCommands))
+				e.SuppressKeyPress = true;
 		}
 
 		private void MainWindow_KeyUp(object sender, KeyEventArgs e)
 		{
+			RunCMShortcut(e, cmKeyUpCommands);
 		}
 
 		private void fullScreenToolStripMenuItem_Click(object sender, EventArgs e)
