@@ -103,12 +103,7 @@ internal unsafe partial class Module1
         }
         else if (kind == MessageHello || kind == MessageWelcome)
         {
-            sbyte* escaped = stackalloc sbyte[3 * length + 1];
-            sbyte* plain = stackalloc sbyte[length + 1];
-            memmove(plain, data, (uint)length);
-            plain[length] = 0;
-            escape(escaped, plain);
-            text.Append(' ').Append(new string(escaped));
+            text.Append(' ').Append(EscapeField(new string((sbyte*)data, 0, length)));
         }
         return Encoding.ASCII.GetBytes(text.ToString());
     }
@@ -157,14 +152,11 @@ internal unsafe partial class Module1
         }
         else if ((kind == MessageHello || kind == MessageWelcome) && words.Length > next)
         {
-            byte[] field = Encoding.ASCII.GetBytes(words[next] + "\0");
-            fixed (byte* escaped = field)
+            byte[] field = Encoding.ASCII.GetBytes(UnescapeField(words[next]));
+            if (field.Length < 1024)
             {
-                if (unescapedsize((sbyte*)escaped, 0) < 1024)
-                {
-                    unescape((sbyte*)ev->data, (sbyte*)escaped, 0);
-                    ev->length = unescapedsize((sbyte*)escaped, 0);
-                }
+                Marshal.Copy(field, 0, (IntPtr)ev->data, field.Length);
+                ev->length = field.Length;
             }
         }
         ev->kind = kind;

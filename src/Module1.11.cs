@@ -9,6 +9,31 @@ using System.Text;
 internal unsafe partial class Module1
 {
     /// <summary>
+    /// A text field as the program's messages carry it: escape's %XX form, with no spaces.
+    /// </summary>
+    internal static string EscapeField(string field)
+    {
+        byte[] plain = Encoding.ASCII.GetBytes(field + "\0");
+        sbyte* escaped = stackalloc sbyte[3 * plain.Length + 1];
+        fixed (byte* p = plain)
+        {
+            escape(escaped, (sbyte*)p);
+        }
+        return new string(escaped);
+    }
+
+    internal static string UnescapeField(string field)
+    {
+        byte[] escaped = Encoding.ASCII.GetBytes(field + "\0");
+        fixed (byte* e = escaped)
+        {
+            sbyte* plain = stackalloc sbyte[unescapedsize((sbyte*)e, 0) + 1];
+            unescape(plain, (sbyte*)e, 0);
+            return new string(plain);
+        }
+    }
+
+    /// <summary>
     /// The request's datagram: its word, then each field escaped.
     /// </summary>
     internal static byte[] EncodeRequest(string word, params string[] fields)
@@ -16,13 +41,7 @@ internal unsafe partial class Module1
         StringBuilder text = new StringBuilder(word);
         foreach (string field in fields)
         {
-            byte[] plain = Encoding.ASCII.GetBytes(field + "\0");
-            sbyte* escaped = stackalloc sbyte[3 * plain.Length + 1];
-            fixed (byte* p = plain)
-            {
-                escape(escaped, (sbyte*)p);
-            }
-            text.Append(' ').Append(new string(escaped));
+            text.Append(' ').Append(EscapeField(field));
         }
         return Encoding.ASCII.GetBytes(text.ToString());
     }
@@ -35,13 +54,7 @@ internal unsafe partial class Module1
         string[] words = reply.Split(' ');
         for (int i = 1; i < words.Length; i++)
         {
-            byte[] escaped = Encoding.ASCII.GetBytes(words[i] + "\0");
-            fixed (byte* e = escaped)
-            {
-                sbyte* plain = stackalloc sbyte[unescapedsize((sbyte*)e, 0) + 1];
-                unescape(plain, (sbyte*)e, 0);
-                words[i] = new string(plain);
-            }
+            words[i] = UnescapeField(words[i]);
         }
         return words;
     }

@@ -20,11 +20,6 @@ public class MIDISetupTests : WindowTestBase
         return (ComboBox)typeof(MainWindow).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
     }
 
-    string[] Output()
-    {
-        return File.Exists(output) ? File.ReadAllLines(output) : new string[0];
-    }
-
     void ChooseDevices()
     {
         Popup("MIDIInputComboBox").SelectedIndex = 1;

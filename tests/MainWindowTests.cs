@@ -50,6 +50,14 @@ public abstract class WindowTestBase : IDisposable
         Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_OUT", output);
     }
 
+    /// <summary>
+    /// The lines the stand-in output device has written.
+    /// </summary>
+    protected string[] Output()
+    {
+        return File.Exists(output) ? File.ReadAllLines(output) : new string[0];
+    }
+
     public virtual void Dispose()
     {
         Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_IN", null);

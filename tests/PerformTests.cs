@@ -26,11 +26,6 @@ public unsafe class PerformTests : WindowTestBase
         Field<CheckBox>("MIDIThruCheck").Checked = true;
     }
 
-    string[] Output()
-    {
-        return File.Exists(output) ? File.ReadAllLines(output) : new string[0];
-    }
-
     void Mouse(string control, string what, int x, int y)
     {
         typeof(Control).GetMethod("On" + what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(control), new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });

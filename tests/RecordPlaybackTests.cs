@@ -12,30 +12,11 @@ using Xunit;
 /// </summary>
 public unsafe class RecordPlaybackTests : WindowTestBase
 {
-    readonly string input;
-    readonly string output;
-
     public RecordPlaybackTests()
     {
-        input = Path.Combine(tempFolder, "in.txt");
-        output = Path.Combine(tempFolder, "out.txt");
-        File.WriteAllText(input, "");
-        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_IN", input);
-        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_OUT", output);
+        UseMIDIFiles();
         new GlobalSettings { gMIDIInputDevice = WinMM.InputDeviceName, gMIDIOutputDevice = WinMM.OutputDeviceName, gMIDIThru = true }.Save();
         Open();
-    }
-
-    public override void Dispose()
-    {
-        base.Dispose();
-        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_IN", null);
-        Environment.SetEnvironmentVariable("INTERNETMIDI_MIDI_OUT", null);
-    }
-
-    string[] Output()
-    {
-        return File.Exists(output) ? File.ReadAllLines(output) : new string[0];
     }
 
     void Play(string lines, int count)
