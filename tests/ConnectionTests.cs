@@ -192,6 +192,18 @@ public class ConnectionTests : WindowTestBase
     }
 
     [Fact]
+    public void AOneMillisecondStepOfTheArrowsIsTakenAsItIs()
+    {
+        Open();
+        NumericUpDown arrows = Field<NumericUpDown>("delayUpDownButton");
+        arrows.Value = 100;
+        arrows.UpButton();
+        Assert.Equal(101, arrows.Value);
+        Assert.Equal("101 ms", Field<Label>("DelayText").Text);
+        Assert.Equal(101, Field<int>("delay"));
+    }
+
+    [Fact]
     public void TestScaleGoesToThePeerAndAlsoHereWhenAsked()
     {
         Connect();

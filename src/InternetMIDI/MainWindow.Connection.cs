@@ -517,6 +517,8 @@ namespace InternetMIDI
 		{
 			delay = value;
 			globalSettings.gDelay = value;
+			// The controls set here show the value as it is: only the user's move of the slider rounds.
+			roundDelay = false;
 			if (doSlider)
 				DelaySlider.Value = Math.Max(DelaySlider.Minimum, Math.Min(DelaySlider.Maximum, value));
 			if (doText)
@@ -525,6 +527,7 @@ namespace InternetMIDI
 				delayTextBox.Text = value.ToString();
 			if (doArrows)
 				delayUpDownButton.Value = Math.Max(delayUpDownButton.Minimum, Math.Min(delayUpDownButton.Maximum, value));
+			roundDelay = true;
 		}
 
 		private unsafe void SetDelay(int value)
@@ -535,9 +538,10 @@ namespace InternetMIDI
 
 		private void DelaySlider_ValueChanged(object sender, decimal value)
 		{
-			// Slider positions are rounded to 10 ms.
+			// Slider positions the user moves to are rounded to 10 ms.
 			int ms = (int)value;
-			SetDelay(roundDelay ? (ms + 5) / 10 * 10 : ms);
+			if (roundDelay)
+				SetDelay((ms + 5) / 10 * 10);
 		}
 
 		private void DelaySlider_MouseClick(object sender, MouseEventArgs e)
