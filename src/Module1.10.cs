@@ -30,13 +30,14 @@ internal unsafe partial class Module1
     internal static Socket listeningSocketObject;
 
     /// <summary>
-    /// Binds the listening socket to the port on every address; the old socket is closed first.
+    /// Binds the listening socket to the port on every address; the old socket is closed once the
+    /// new one is bound, so a port that cannot be opened leaves the old one listening.
     /// </summary>
     internal static Socket OpenListeningSocket(int port)
     {
-        CloseListeningSocket();
         Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
         socket.Bind(new IPEndPoint(IPAddress.Any, port));
+        CloseListeningSocket();
         listeningSocketObject = socket;
         gListeningPort = port;
         myLocalIPAddress = (int)LocalIPAddress();

@@ -834,7 +834,14 @@ internal unsafe partial class Module1
 		}
 		byte[] datagram = new byte[length];
 		Marshal.Copy((IntPtr)sendBytes, datagram, 0, length);
-		listeningSocketObject.SendTo(datagram, new IPEndPoint(NumberToIP((uint)ipAddress), port));
+		try
+		{
+			listeningSocketObject.SendTo(datagram, new IPEndPoint(NumberToIP((uint)ipAddress), port));
+		}
+		catch (SocketException)
+		{
+			// A datagram that cannot go is dropped, as one lost on the way.
+		}
 	}
 
 	internal static void FlipConnectingGraphic(void* window)

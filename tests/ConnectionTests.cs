@@ -204,6 +204,53 @@ public class ConnectionTests : WindowTestBase
     }
 
     [Fact]
+    public void ADatagramThatCannotGoIsDroppedAndTheAttemptGoesOn()
+    {
+        OpenInternetView();
+        // A broadcast address cannot be sent to without asking: the send fails here, and nothing leaves.
+        AnswerDialog<IPAddressDialog>(dialog => dialog.Controls["IPTextBox"].Text = "255.255.255.255",
+            () => Field<Button>("addBuddyButton").PerformClick());
+        Field<Button>("StartStopConnectionButton").PerformClick();
+        Assert.Equal("Stop", Field<Button>("StartStopConnectionButton").Text);
+    }
+
+    [Fact]
+    public void APortThatCannotBeOpenedLeavesTheCopyListeningWhereItWas()
+    {
+        OpenInternetView();
+        TextBox portBox = Field<TextBox>("PortNumberTextBox");
+        // Another program's socket, which does not share its port (Mono's sockets would).
+        using (Socket holder = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+        {
+            holder.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+            holder.Bind(new IPEndPoint(IPAddress.Any, 0));
+            portBox.Text = ((IPEndPoint)holder.LocalEndPoint).Port.ToString();
+            var told = CloseDialogsDuring(() => typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(portBox, new object[] { new KeyPressEventArgs('\r') }));
+            Assert.Single(told);
+        }
+        Assert.Equal(windowPort.ToString(), Field<Label>("LocalPort").Text);
+        Send("IMHELLO Friend");
+        Assert.StartsWith("IMWELCOME ", Receive());
+    }
+
+    [Fact]
+    public void AConnectionByAddressIsKeptForAutoConnectByAddress()
+    {
+        Connect();
+        Assert.True(Settings.gAutoConnectViaIP);
+        Assert.Equal(peerEndPoint.Address + ":" + peerEndPoint.Port, Settings.gAutoConnectIP + ":" + Settings.gAutoConnectPort);
+    }
+
+    [Fact]
+    public void QuittingWhileConnectedSaysGoodbye()
+    {
+        Connect();
+        Field<ToolStripMenuItem>("quitMenuItem").PerformClick();
+        Assert.Equal("IMBYE", Receive());
+    }
+
+    [Fact]
     public void TestScaleGoesToThePeerAndAlsoHereWhenAsked()
     {
         Connect();

@@ -227,7 +227,6 @@ namespace InternetMIDI
 			onlineStatusLightTimer.Stop();
 			onlineStatusLight.Image = connectionStatusActiveImage;
 			StartStopConnectionButton.Text = "Disconnect";
-			connectingName = peerName;
 			dataReceivedFromLabel.Text = peerName + " (" + Module1.NumberToIP(peerIPAddress) + ":" + peerPort + ")";
 			localbasetime = timeGetTime();
 			sessionStart = localbasetime;
@@ -240,7 +239,9 @@ namespace InternetMIDI
 			demoTimeUp = false;
 			demoTimer.Stop();
 			demoTimer.Start();
+			// A connection by address has no connectingName yet, so it is kept as one by address.
 			BuddyConnectionChanged();
+			connectingName = peerName;
 		}
 
 		/// <summary>

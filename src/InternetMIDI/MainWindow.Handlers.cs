@@ -31,6 +31,9 @@ namespace InternetMIDI
 		private void IMThing2()
 		{
 			monitorDevicesStop.Set();
+			// Quitting ends a connection as the Disconnect button does.
+			if (Module1.gConnectionState != 0)
+				StartStopConnectionButton_Click(null, EventArgs.Empty);
 			SignOut();
 			Module1.CloseListeningSocket();
 			Module1.CloseMIDIInput();
