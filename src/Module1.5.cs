@@ -786,9 +786,9 @@ internal unsafe partial class Module1
 	{
 		IPAddress iPAddress = null;
 		try {
-			// Takes the first resolved address. On a DNS failure the error is logged and null is
-			// returned.
-			iPAddress = Dns.GetHostEntry(host).AddressList[0];
+			// Takes the first resolved address (an address is taken as it is). On a DNS failure the
+			// error is logged and null is returned.
+			iPAddress = Dns.GetHostAddresses(host)[0];
 		}
 		catch (SocketException ex) {
 			IntPtr hglobal = Marshal.StringToHGlobalAnsi($"DNS Error: {ex.Message}");

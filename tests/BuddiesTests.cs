@@ -240,6 +240,20 @@ public unsafe class BuddiesTests : WindowTestBase
         Module1.dwa = null;
         Assert.Equal(File.ReadAllText(log), server.Logs["me"]);
     }
+
+    [Fact]
+    public void AServerNameThatDoesNotResolveIsLoggedAndTheUserTold()
+    {
+        string log = Path.Combine(tempFolder, "log.txt");
+        SaveSetting("gLogFile", log);
+        SaveSetting("gBuddyServer", "nosuchhost.invalid:1446");
+        SaveSetting("gBuddyName", "me");
+        SaveSetting("gPassword", "pw");
+        SaveSetting("gRememberPassword", 1);
+        // The sign-in at start is the first request.
+        Assert.Single(CloseDialogsDuring(() => Open()));
+        Assert.Matches(@"\d\d:\d\d:\d\d \d{4}: DNS Error: ", File.ReadAllText(log));
+    }
 }
 
 public class BuddyRulesTests

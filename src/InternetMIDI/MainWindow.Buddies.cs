@@ -15,6 +15,9 @@ namespace InternetMIDI
 		internal static readonly string[] StatusWords = { "offline", "available", "unavailable", "invisible", "idle", "connecting", "connected" };
 		System.Drawing.Image[] buddyImages;
 		IPEndPoint buddyServer;
+		// The buddy server's host (a name or an address) and port as set; BuddyServerFound finds it.
+		string buddyServerHost;
+		int buddyServerPort;
 		// The listening port this copy last signed in from (0: none yet), and whether the server
 		// took the sign-in.
 		int signInPort;
@@ -39,10 +42,9 @@ namespace InternetMIDI
 
 		private unsafe void RestoreBuddySettings()
 		{
-			IPAddress address;
-			int port;
-			if (ParseIPEntry(Environment.GetEnvironmentVariable("INTERNETMIDI_BUDDY_SERVER") ?? globalSettings.gBuddyServer, out address, out port))
-				buddyServer = new IPEndPoint(address, port);
+			string[] server = (Environment.GetEnvironmentVariable("INTERNETMIDI_BUDDY_SERVER") ?? globalSettings.gBuddyServer).Split(':');
+			if (server.Length == 2 && int.TryParse(server[1], out buddyServerPort))
+				buddyServerHost = server[0];
 			buddyImages = new[] { buddyOfflineImage, buddyAvailableImage, buddyUnavailableImage, buddyInvisibleImage, buddyIdleImage, buddyConnectingImage, buddyConnectedImage };
 			BuddiesListBox.DrawMode = DrawMode.OwnerDrawFixed;
 			BuddiesListBox.DrawItem += BuddiesListBox_DrawItem;
@@ -103,10 +105,29 @@ namespace InternetMIDI
 
 		private void SendToServer(string word, params string[] fields)
 		{
-			if (buddyServer == null)
-				ShowErrorMessage("No buddy server is set: set gBuddyServer or INTERNETMIDI_BUDDY_SERVER to its address:port.");
-			else if (Module1.listeningSocketObject != null)
+			if (BuddyServerFound() && Module1.listeningSocketObject != null)
 				Module1.listeningSocketObject.SendTo(Module1.EncodeRequest(word, fields), buddyServer);
+		}
+
+		/// <summary>
+		/// Whether requests can go to the buddy server. Before the first request of a run its host
+		/// is resolved (GetIpFromHost) and checked (isReachable), which log their failures; the user
+		/// is told when either fails.
+		/// </summary>
+		private bool BuddyServerFound()
+		{
+			if (buddyServer != null)
+				return true;
+			IPAddress address = buddyServerHost == null ? null : Module1.GetIpFromHost(buddyServerHost);
+			if (buddyServerHost == null)
+				ShowErrorMessage("No buddy server is set: set gBuddyServer or INTERNETMIDI_BUDDY_SERVER to its address:port.");
+			else if (address == null)
+				ShowErrorMessage("The buddy server's address (" + buddyServerHost + ") could not be found.");
+			else if (!Module1.isReachable(buddyServerHost))
+				ShowErrorMessage("The buddy server (" + buddyServerHost + ") cannot be reached.");
+			else
+				buddyServer = new IPEndPoint(address, buddyServerPort);
+			return buddyServer != null;
 		}
 
 		private void SignIn()
@@ -530,6 +551,8 @@ namespace InternetMIDI
 				return;
 			}
 			Module1._lclose(handle);
+			if (!BuddyServerFound())
+				return;
 			string log;
 			using (StreamReader reader = new StreamReader(new FileStream(new string(Module1.dwa), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
 				log = reader.ReadToEnd();
