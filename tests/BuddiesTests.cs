@@ -139,6 +139,8 @@ public unsafe class BuddiesTests : WindowTestBase
         FarSends("BSSIGNIN far pw unavailable", server.EndPoint.Port);
         Becomes("unavailable", () => FirstBuddy().Status);
         Assert.Same(Field<System.Drawing.Image>("buddyUnavailableImage"), window.BuddyImage(FirstBuddy()));
+        FarSends("BSSIGNIN far pw offline", server.EndPoint.Port);
+        Becomes("offline", () => FirstBuddy().Status);
 
         Field<ListBox>("BuddiesListBox").SelectedIndex = 0;
         AnswerDialog<AccountDialog>(dialog => dialog.BuddyName = "near", () => Field<Button>("editBuddyButton").PerformClick());
@@ -199,6 +201,24 @@ public unsafe class BuddiesTests : WindowTestBase
         ((Button)dialog.AcceptButton).PerformClick();
         Assert.Equal(0, Module1.gConnectionState);
         Assert.True(dialog.IsDisposed);
+    }
+
+    [Fact]
+    public void EditAfterARestartShowsAndKeepsTheAccountsDetailsFromTheServer()
+    {
+        AddAccount("me");
+        server.Accounts["me"].Email = "me@example.com";
+        server.Accounts["me"].DisplayAs = "1";
+        SignIn();
+        string shown = null;
+        AnswerDialog<AccountDialog>(dialog =>
+        {
+            shown = dialog.Email + " " + dialog.DisplayFirstNameLastName;
+            dialog.Password = "new";
+        }, () => Field<ToolStripMenuItem>("editExistingAccountMenuItem").PerformClick());
+        Assert.Equal("me@example.com True", shown);
+        Becomes("new", () => server.Accounts["me"].Password);
+        Assert.Equal("me@example.com", server.Accounts["me"].Email);
     }
 
     [Fact]

@@ -212,6 +212,11 @@ namespace InternetMIDI
 					{
 						Keep(ref sOldBuddyName, BuddyNameTextBox.Text);
 						Keep(ref sOldPassword, PasswordTextBox.Text);
+						Keep(ref sOldFirstName, reply[3]);
+						Keep(ref sOldLastName, reply[4]);
+						Keep(ref sOldEmail, reply[5]);
+						sOldDisplayFirstNameLastName = reply[6] == "1";
+						sOldIPAvailableToAll = reply[7] == "1";
 					}
 					signedIn = true;
 					publicIPAddressAndPortReply(Module1.IPToNumber(IPAddress.Parse(reply[1])), int.Parse(reply[2]));
@@ -497,11 +502,6 @@ namespace InternetMIDI
 			if (account == null)
 				return;
 			pendingAccount = null;
-			Keep(ref sOldFirstName, account.FirstName);
-			Keep(ref sOldLastName, account.LastName);
-			Keep(ref sOldEmail, account.Email);
-			sOldDisplayFirstNameLastName = account.DisplayFirstNameLastName;
-			sOldIPAvailableToAll = account.IPAvailableToAll;
 			sShowPassword = account.ShowPassword;
 			PasswordTextBox.UseSystemPasswordChar = !sShowPassword;
 			BuddyNameTextBox.Text = account.BuddyName;

@@ -89,6 +89,12 @@ public class BuddyServer
 
     void Answer(string[] w, IPEndPoint from)
     {
+        // The server's own timeout: an account silent for a minute is signed out.
+        foreach (Account gone in Accounts.Values.Where(a => a.At != null && (DateTime.Now - a.Seen).TotalSeconds > 60).ToList())
+        {
+            gone.At = null;
+            TellBuddies(gone);
+        }
         Account me = Accounts.Values.FirstOrDefault(a => from.Equals(a.At));
         Account named = w.Length > 1 && Accounts.ContainsKey(w[1]) ? Accounts[w[1]] : null;
         if (me == null && (w[0] == "BSBUDDIES" || w[0] == "BSBUDDY" || w[0] == "BSCONNECT"))
@@ -125,6 +131,7 @@ public class BuddyServer
                     account.StatusPrivacy = w[9];
                     account.IPAvailableToAll = w[10];
                     Accounts[account.Name] = account;
+                    TellBuddies(account);
                     Send(from, "BSACCOUNTOK");
                 }
                 break;
@@ -142,14 +149,13 @@ public class BuddyServer
                 named.At = w[3] == "offline" ? null : from;
                 named.Status = w[3];
                 named.Seen = DateTime.Now;
+                if (seen != Visible(named))
+                    TellBuddies(named);
                 if (named.At == null)
                     break;
-                Send(from, "BSADDRESS", from.Address.ToString(), from.Port.ToString());
+                Send(from, "BSADDRESS", from.Address.ToString(), from.Port.ToString(), named.FirstName, named.LastName, named.Email, named.DisplayAs, named.IPAvailableToAll);
                 if (arrived)
                     SendList(named);
-                if (seen != Visible(named))
-                    foreach (Account a in Accounts.Values.Where(a => a != named && a.At != null && a.Buddies.Contains(named.Name)))
-                        SendList(a);
                 break;
             case "BSBUDDIES":
                 SendList(me);
@@ -201,13 +207,20 @@ public class BuddyServer
     }
 
     /// <summary>
-    /// What the buddies see: offline when signed out, silent for a minute or invisible.
+    /// What the buddies see: offline when signed out or invisible.
     /// </summary>
     static string Visible(Account account)
     {
-        if (account.At == null || account.Status == "invisible" || (DateTime.Now - account.Seen).TotalSeconds > 60)
+        if (account.At == null || account.Status == "invisible")
             return "offline";
         return account.Status;
+    }
+
+    // Each signed-in account that has this one as a buddy gets its list again.
+    void TellBuddies(Account account)
+    {
+        foreach (Account a in Accounts.Values.Where(a => a != account && a.At != null && a.Buddies.Contains(account.Name)))
+            SendList(a);
     }
 
     void SendList(Account account)
@@ -220,7 +233,7 @@ public class BuddyServer
 
     void Send(IPEndPoint to, string word, params string[] fields)
     {
-        byte[] reply = Encoding.ASCII.GetBytes(word + string.Concat(fields.Select(f => " " + Escape(f))));
+        byte[] reply = Encoding.ASCII.GetBytes(word + string.Concat(fields.Select(f => " " + Escape(f ?? ""))));
         socket.Send(reply, reply.Length, to);
     }
 
