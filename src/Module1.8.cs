@@ -407,7 +407,7 @@ internal unsafe partial class Module1
     /// Reads the standard MIDI file into buffer and its events into stream 0, named after the
     /// file: the tempo and time-signature changes of every track go to the tempo map, then the
     /// channel and system-exclusive events of all tracks go to the stream in time order, at their
-    /// time in milliseconds under that map.
+    /// time in milliseconds under that map. A file without the header leaves buffer empty.
     /// </summary>
     internal static void ReadMIDIFile(MIDIFile* file, sbyte* fileName, std.ByteVector* buffer)
     {
@@ -424,6 +424,7 @@ internal unsafe partial class Module1
         int count = (int)(buffer->last - data);
         if (count < 14 || BigEndian(data, 4) != 0x4D546864)
         {
+            ClearByteVector(buffer);
             return;
         }
         int tracks = BigEndian(data + 10, 2);

@@ -148,6 +148,27 @@ public unsafe class CMViewTests : WindowTestBase
         Assert.False(Module12.gKeyboardActive);
     }
 
+    [System.Runtime.InteropServices.DllImport("libX11")]
+    static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+
+    [Fact]
+    public void PressedKeysInTheCMViewRunOnlyTheirCommands()
+    {
+        OpenCMView();
+        NumericUpDown arrows = Field<NumericUpDown>("delayUpDownButton");
+        arrows.Focus();
+        // Mono's SendKeys sends to the window with the X input focus, which no window manager gives
+        // here; the keys then go through the message loop as pressed keys do.
+        XSetInputFocus((IntPtr)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null), window.Handle, 0, IntPtr.Zero);
+        ApplicationContext loop = new ApplicationContext();
+        Timer press = new Timer { Interval = 200 };
+        press.Tick += (s, e) => { if (press.Tag != null) loop.ExitThread(); else SendKeys.Send("{UP}{DOWN}{DOWN}{TAB}/"); press.Tag = true; };
+        press.Start();
+        Application.Run(loop);
+        press.Stop();
+        Assert.Equal(new object[] { -1, false, true, 100m }, new object[] { Module12.gKeySignature, Module12.gKeyboardActive, Module12.gShowMajorMinor, arrows.Value });
+    }
+
     [Fact]
     public void DisplayOptionsChangesTheSettingsThroughTheirCommands()
     {

@@ -129,6 +129,18 @@ public unsafe class PerformTests : WindowTestBase
     }
 
     [Fact]
+    public void ALetUpPedalSendsItsZeroOnce()
+    {
+        OpenWithDevices();
+        Mouse("pedalsPictureBox", "MouseDown", 120, 30);
+        Mouse("pedalsPictureBox", "MouseUp", 120, 30);
+        // The motion timer's ticks wait while the window's thread is busy.
+        System.Threading.Thread.Sleep(200);
+        WaitFor(() => Module1.pedalValues[64] == 0);
+        Assert.Single(Output(), "B0 40 00");
+    }
+
+    [Fact]
     public void CalibrateAndDisplayOptionsSetTheKeysPedalsAndMeters()
     {
         OpenWithDevices();

@@ -64,4 +64,14 @@ public unsafe class RecordPlaybackTests : WindowTestBase
         WaitFor(() => Output().Length == 6);
         Assert.Equal(Output().Take(3), Output().Skip(3));
     }
+
+    [Fact]
+    public void AFileThatIsNotMIDILeavesNothingToPlay()
+    {
+        string text = Path.Combine(tempFolder, "text.mid");
+        File.WriteAllText(text, "not a MIDI file\n");
+        window.OpenMIDIFile(text);
+        // The one dialog is "No MIDI to play.", shown for no file.
+        Assert.Single(CloseDialogsDuring(window.Play));
+    }
 }

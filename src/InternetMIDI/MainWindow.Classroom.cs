@@ -22,8 +22,8 @@ namespace InternetMIDI
 		const uint KeySignatureUpCommand = 1264941397;
 		const uint KeySignatureDownCommand = 1264941380;
 
-		// The CM view's shortcuts that its menu items only display. Tab and the arrows move the
-		// focus when pressed, so they are read when let up.
+		// The CM view's shortcuts that its menu items only display. Tab and the arrows are kept
+		// from the focused control when pressed (ProcessCmdKey) and read when let up.
 		static readonly Dictionary<Keys, uint> cmKeyDownCommands = new Dictionary<Keys, uint>
 		{
 			{ Keys.N, 1399418471 }, { Keys.H, 1214344804 }, { Keys.S, 1399021932 }, { Keys.I, 1231975538 }, { Keys.C, 1131377252 },

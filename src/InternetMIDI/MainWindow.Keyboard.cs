@@ -270,6 +270,9 @@ namespace InternetMIDI
 
 		private void StepPedalRelease(int dex)
 		{
+			// A tick queued on the window's thread before the timer stopped comes after the last step.
+			if (!PedalMotionTimer(dex).Enabled)
+				return;
 			SendPedal(dex, Math.Max(0, mousePedalValues[dex] - PedalReleaseStep));
 			if (mousePedalValues[dex] == 0)
 				PedalMotionTimer(dex).Stop();

@@ -152,6 +152,12 @@ namespace InternetMIDI
 			RunCMShortcut(e, cmKeyUpCommands);
 		}
 
+		// In the CM view Tab and the arrows go to no control when pressed: they act when let up.
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			return gMode == Mode.ClassroomMaestro && cmKeyUpCommands.ContainsKey(keyData) || base.ProcessCmdKey(ref msg, keyData);
+		}
+
 		private void fullScreenToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (inFullScreen)
