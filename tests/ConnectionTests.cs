@@ -204,6 +204,18 @@ public class ConnectionTests : WindowTestBase
     }
 
     [Fact]
+    public void TheSavedBufferAndLateNoteChoicesComeBack()
+    {
+        SaveSetting("gDelayAuto", 0);
+        SaveSetting("gLateAdjust", 1);
+        Open();
+        Assert.True(Field<RadioButton>("SetBufferManualRadio").Checked);
+        Assert.True(Field<RadioButton>("AdjustForSlightlyRadio").Checked);
+        Assert.False(Settings.gDelayAuto);
+        Assert.Equal(1, Settings.gLateAdjust);
+    }
+
+    [Fact]
     public void ADatagramThatCannotGoIsDroppedAndTheAttemptGoesOn()
     {
         OpenInternetView();

@@ -690,7 +690,6 @@ namespace InternetMIDI
 			// 
 			// SetBufferAutoRadio
 			// 
-			this.SetBufferAutoRadio.Checked = true;
 			this.SetBufferAutoRadio.Location = new System.Drawing.Point(3, 3);
 			this.SetBufferAutoRadio.Name = "SetBufferAutoRadio";
 			this.SetBufferAutoRadio.Size = new System.Drawing.Size(234, 18);

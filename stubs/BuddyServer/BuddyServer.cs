@@ -142,8 +142,11 @@ public class BuddyServer
                     Send(from, "BSERROR", "Wrong buddy name or password.");
                     break;
                 }
-                foreach (Account a in Accounts.Values.Where(a => a != named && from.Equals(a.At)))
+                foreach (Account a in Accounts.Values.Where(a => a != named && from.Equals(a.At)).ToList())
+                {
                     a.At = null;
+                    TellBuddies(a);
+                }
                 string seen = Visible(named);
                 bool arrived = !from.Equals(named.At);
                 named.At = w[3] == "offline" ? null : from;
