@@ -793,6 +793,7 @@ internal unsafe partial class Module1
 		catch (SocketException ex) {
 			IntPtr hglobal = Marshal.StringToHGlobalAnsi($"DNS Error: {ex.Message}");
 			LOGtf((sbyte*)hglobal.ToPointer());
+			Marshal.FreeHGlobal(hglobal);
 		}
 		return iPAddress;
 	}
@@ -800,7 +801,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool isReachable(string hostName)
 	{
-		Ping ping = new System.Net.NetworkInformation.Ping();
+		using Ping ping = new System.Net.NetworkInformation.Ping();
 		PingOptions options = new PingOptions();
 		options.DontFragment = true;
 		string s = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
@@ -820,6 +821,7 @@ internal unsafe partial class Module1
 			{
 				IntPtr hglobal = Marshal.StringToHGlobalAnsi("Exception while pinging " + hostName + ": " + ex.Message);
 				LOGtf((sbyte*)hglobal.ToPointer());
+				Marshal.FreeHGlobal(hglobal);
 				return false;
 			}
 		}

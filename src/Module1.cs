@@ -18,8 +18,8 @@ internal partial class Module1
     /// freed with SetupDiDestroyDeviceInfoList.
     /// </summary>
     [DllImport("setupapi.dll", EntryPoint = "SetupDiGetClassDevs")]
-    public unsafe static extern IntPtr SetupDiGetClassDevs(Guid* ClassGuid, UInt32 Enumerator, IntPtr hwndParent, UInt32 Flags);
+    public unsafe static extern IntPtr SetupDiGetClassDevs(Guid* ClassGuid, IntPtr Enumerator, IntPtr hwndParent, UInt32 Flags);
 
     [DllImport("setupapi.dll", CharSet = CharSet.Auto, EntryPoint = "SetupDiGetDeviceRegistryProperty", SetLastError = true)]
-    public unsafe static extern bool SetupDiGetDeviceRegistryProperty(IntPtr DeviceInfoSet, SP_DEVINFO_DATA* DeviceInfoData, UInt16 Property, UInt32** PropertyRegDataType, byte* PropertyBuffer, UInt16 PropertyBufferSize, Int32* RequiredSize);
+    public unsafe static extern bool SetupDiGetDeviceRegistryProperty(IntPtr DeviceInfoSet, SP_DEVINFO_DATA* DeviceInfoData, UInt32 Property, UInt32* PropertyRegDataType, byte* PropertyBuffer, UInt32 PropertyBufferSize, Int32* RequiredSize);
 }

@@ -217,6 +217,28 @@ public class MainWindowTests : WindowTestBase
     }
 
     [Fact]
+    public void ASecondInstanceIsDisposedSoItIsNotShown()
+    {
+        // Another thread stands for the running instance that holds the single-instance mutex.
+        var held = new System.Threading.ManualResetEvent(false);
+        var release = new System.Threading.ManualResetEvent(false);
+        var other = new System.Threading.Thread(() =>
+        {
+            using (var mutex = new System.Threading.Mutex(false, "INTERNET_MIDI_SINGLE_INSTANCE_MUTEX"))
+            {
+                mutex.WaitOne();
+                held.Set();
+                release.WaitOne();
+                mutex.ReleaseMutex();
+            }
+        });
+        other.Start();
+        held.WaitOne();
+        try { Assert.True(new MainWindow().IsDisposed); }
+        finally { release.Set(); other.Join(); }
+    }
+
+    [Fact]
     public void ViewButtonsAndMenuItemsShowTheirPanel()
     {
         Open();

@@ -34,9 +34,8 @@ namespace InternetMIDI
           singleInstanceMutex.Close();
           singleInstanceMutex = null;
 
-          // Cleared before returning so the finally block skips disposal on the second-instance
-          // path.
-          disposing = false;
+          // disposing stays true, so the finally block disposes the form and the caller does not
+          // show it.
           return;
         }
 
